@@ -17,7 +17,7 @@ namespace CloudFax.Quamevel.Framework
     /// <summary>
     /// Every member is static, so the class is used without an instance.
     /// </summary>
-    public class ClsUtil
+    public static class ClsUtil
     {
         /// <summary>
         /// GetClientIP maps IPv4 to InterNetwork. Any other value is treated as IPv6.
@@ -1505,7 +1505,7 @@ namespace CloudFax.Quamevel.Framework
         /// </summary>
         /// <param name="strFaxNo"></param>
         /// <returns></returns>
-        public static string AddDash(string strFaxNo)
+        public static string AddDash(this string strFaxNo)
         {
             string strRetVal = string.Empty;
 

@@ -12,21 +12,6 @@ namespace CloudFax.Quamevel.Welladex
     /// </summary>
     public partial class MainForm : Form
     {
-        /// <summary>
-        /// Non-null only while the time validation form is open; closing the main form is then
-        /// ignored.
-        /// </summary>
-        frmTimeValid _frmTimeValid = null;
-
-        /// <summary>
-        /// Unit price for numbers that don't start with 030 or 050. It starts at 0, so estimates
-        /// are 0 until it is set.
-        /// </summary>
-        private int _intFaxUnitPrice = 0;
-        /// <summary>
-        /// Unit price for numbers starting with 030 or 050; also 0 until set.
-        /// </summary>
-        private int _intFaxUnitPrice2 = 0;
 
         /// <summary>
         /// Clicks on this and the other decorative controls below send focus back through
@@ -397,11 +382,6 @@ namespace CloudFax.Quamevel.Welladex
             }
         }
 
-        /// <summary>
-        /// Holds the time picker's display text as of the last item click; it stays null until the
-        /// first click.
-        /// </summary>
-        private string _strTime;
         private void combobox1_ItemClick(object sender, EventArgs e)
         {
             try
@@ -417,7 +397,6 @@ namespace CloudFax.Quamevel.Welladex
             }
         }
 
-        string _strWinState;
         void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             try

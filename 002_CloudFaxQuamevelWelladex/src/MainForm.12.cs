@@ -10,7 +10,6 @@ using Microsoft.Win32;
 using Newtonsoft.Json;
 using C1.Win.C1FlexGrid;
 
-using CloudFax.Quamevel.Welladex.Class;
 using CloudFax.Quamevel.Welladex.Properties;
 using System.Collections.Concurrent;
 using System.Linq.Expressions;

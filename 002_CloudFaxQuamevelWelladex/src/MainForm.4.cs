@@ -10,10 +10,6 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using CloudFax.Quamevel.Framework;
-using CloudFax.Quamevel.Controls;
-using CloudFax.Quamevel.Properties;
-using QRCode;
-using ABCpdf10;
 using C1.Win.C1FlexGrid;
 #endregion
 

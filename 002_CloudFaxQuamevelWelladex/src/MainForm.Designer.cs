@@ -20,10 +20,5 @@ namespace CloudFax.Quamevel.Welladex
             }
             base.Dispose(disposing);
         }
-         private System.Windows.Forms.Label lbl_File3;
-        private System.Windows.Forms.PictureBox btn_Clear;
-        private C1.Win.C1FlexGrid.C1FlexGrid gd_Receiver;
-        private System.Windows.Forms.PictureBox pb_Logout;
-        private CloudFax.Quamevel.Welladex.Component.combobox cb_TimePicker;
     }
 }

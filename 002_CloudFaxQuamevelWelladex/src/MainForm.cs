@@ -98,7 +98,6 @@ namespace CloudFax.Quamevel.Welladex
         #endregion
 
         #region 컨트롤
-        private System.ComponentModel.IContainer components;
         private PictureBox pb_Text1;
         private PictureBox pb_FaxNo;
         private ToolTip ttReceiver;

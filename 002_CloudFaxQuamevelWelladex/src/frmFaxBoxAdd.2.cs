@@ -1,11 +1,6 @@
-using ABCpdf11;
 using C1.Win.C1FlexGrid;
 using CloudFax.Quamevel.Framework;
-using CloudFax.Quamevel.Framework.Component;
 using CloudFax.Quamevel.Welladex.Component;
-using CloudFax.Quamevel.Welladex.Service;
-using Duzon.QRCode;
-using Duzon.QRCode.Qr;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -16,48 +16,6 @@ using Newtonsoft.Json.Linq;
 
 namespace CloudFax.Quamevel.Welladex {
     public partial class frmFaxBoxAdd : Form {
-        public const int WM_NCLBUTTONDOWN = 0xA1;
-
-        [DllImport("user32.dll")]
-        public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
-
-        [DllImport("user32.dll")]
-        public static extern bool ReleaseCapture();
-
-        public string _strWEBIP;
-        public string _strAccessToken;
-        public string _strUserID;
-        public string _strEmployeeNo;
-        public string _strCNO;
-        public string _strDeviceToken;
-        public string _strHashKey;
-
-        private RequestAPI _api;
-        public string _strMiniKey;
-        public string _strListType;
-        public string _strSortValue;
-        public string _strSortType;
-        public string _strBoxKey;
-        public string _strSendStatusType;
-        public string _strFaxSendType;
-
-        public string _strSecurityKey;
-        public string _strServiceCode;
-
-        public bool _blnIsManager;
-        public int _intListCount;
-        public int _intFaxListCnt;
-        public int _intPageNo;
-
-        public List<boxitem> _UserFaxBoxList;
-        public ArrayList _FaxList;
-        public ArrayList _CheckedFaxList;
-        public List<string> _SavedFaxList;
-        private bool blnInit = false;
-
-        private MainForm _form;
-        private Thread _loadingThread;
-
         public void LoadSendFaxList() {
             string strURL = string.Empty;
             string strAPiURI = string.Empty;

@@ -7,7 +7,6 @@ namespace CloudFax.Quamevel.Welladex
 {
     public partial class frmFaxBoxAdd : Form
     {
-        private int blnPnBox;
 
         public void btn_Page_Click(object sender, EventArgs e)
         {

@@ -4,13 +4,10 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using CloudFax.Quamevel.Welladex.Component;
-using CloudFax.Quamevel.Welladex.JSON;
 using CloudFax.Quamevel.Framework;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Classic;
 using CloudFax.Quamevel.Welladex;
 using Newtonsoft.Json.Linq;
-using Duzon.QRCode;
 
 
 

@@ -8,7 +8,6 @@ namespace CloudFax.Quamevel.Welladex
 	using System.Net.Sockets;
 	using System.Windows.Forms;
 	using CloudFax.Quamevel.Framework;
-	using CloudFax.Quamevel.Framework.WVS;
 	using CloudFax.Quamevel.Welladex.Component;
 	using Newtonsoft.Json.Linq;
 	using C1.Win.C1FlexGrid;

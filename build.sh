@@ -1,0 +1,26 @@
+#!/usr/bin/env bash
+# Builds every project and places the stand-ins beside the program: bash build.sh
+# Builds, then runs the tests under Mono (inside Xvfb):             bash build.sh test
+set -euo pipefail
+cd "$(dirname "$0")"
+ROOT="$PWD"
+EXE_DIR="$ROOT/002_CloudFaxQuamevelWelladex/bin/Debug/net48"
+DATA_DIR="${CLOUDFAX_DATA:-$ROOT/.data}"   # %SystemDrive% of the program
+
+dotnet build CloudFax.slnx -nologo -v q -clp:ErrorsOnly
+if [ -f stubs/place.sh ] && [ -d "$EXE_DIR" ]; then
+  bash stubs/place.sh "$EXE_DIR" "$DATA_DIR"
+fi
+
+if [ "${1:-}" = "test" ]; then
+  RUNNER="$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe"
+  LOG="$(mktemp)"
+  set +e
+  MONO_IOMAP=all xvfb-run -a mono "$RUNNER" tests/CloudFax.Tests/bin/Debug/net48/CloudFax.Tests.dll -parallel none 2>&1 | tee "$LOG"
+  STATUS=${PIPESTATUS[0]}
+  set -e
+  TOTAL=$(grep -oP 'Total: \K[0-9]+' "$LOG" | tail -1); FAILED=$(grep -oP 'Failed: \K[0-9]+' "$LOG" | tail -1)
+  ERRORS=$(grep -oP 'Errors: \K[0-9]+' "$LOG" | tail -1)
+  echo "$(( ${TOTAL:-0} - ${FAILED:-0} - ${ERRORS:-0} )) passed, $(( ${FAILED:-0} + ${ERRORS:-0} )) failed"
+  [ "$STATUS" -eq 0 ] && [ -n "$TOTAL" ] || exit 1
+fi
