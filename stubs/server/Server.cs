@@ -33,8 +33,8 @@ namespace FaxServer
         public const string SendingBoxKey = "F0000000000000000000000000000010";     // being sent
         public const string SearchAllBoxes = "A";                                   // FaxDetailSearch SearchBoxKey
         // SendStatusType (FaxConfig.strAll … strBulkSend) and FaxSendType (strFaxTypeAll or strBulkSend)
-        public const string All = "0", Send = "1", Fail = "2", Wait = "3", Sending = "4", BulkSend = "5";
-        public const string FaxTypeAll = "0";
+        public const string All = "ALL", Send = "SUCCESS", Fail = "FAIL", Wait = "WAIT", Sending = "SENDING", BulkSend = "BULK";
+        public const string FaxTypeAll = "ALL";
         public const int BulkFrom = 10;       // a send to this many receivers or more is a bulk send
         public const int SmsMaxBytes = 90;    // longer messages are charged as LMS
         public const int LockoutAfter = 5;    // failed logins before 403
