@@ -5,6 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 ROOT="$PWD"
 EXE_DIR="$ROOT/002_CloudFaxQuamevelWelladex/bin/Debug/net48"
+TEST_DIR="$ROOT/tests/CloudFax.Tests/bin/Debug/net48"
 DATA_DIR="${CLOUDFAX_DATA:-$ROOT/.data}"   # %SystemDrive% of the program
 
 dotnet build CloudFax.slnx -nologo -v q -clp:ErrorsOnly
@@ -13,10 +14,15 @@ if [ -f stubs/place.sh ] && [ -d "$EXE_DIR" ]; then
 fi
 
 if [ "${1:-}" = "test" ]; then
-  RUNNER="$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe"
+  # The runner runs from the tests' folder, which is then the program's folder (Application.StartupPath)
+  # with the stand-ins placed beside it, as beside the exe.
+  bash stubs/place.sh "$TEST_DIR" "$DATA_DIR" >/dev/null
+  cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/*.{exe,dll,config} "$TEST_DIR/"
+  RUNNER="$TEST_DIR/xunit.console.exe"
+  export SystemDrive="$DATA_DIR"; mkdir -p "$DATA_DIR/CloudFax/Temp"
   LOG="$(mktemp)"
   set +e
-  MONO_IOMAP=all xvfb-run -a mono "$RUNNER" tests/CloudFax.Tests/bin/Debug/net48/CloudFax.Tests.dll -parallel none 2>&1 | tee "$LOG"
+  MONO_IOMAP=all xvfb-run -a mono "$RUNNER" tests/CloudFax.Tests/bin/Debug/net48/CloudFax.Tests.dll -parallel none -noshadow 2>&1 | tee "$LOG"
   STATUS=${PIPESTATUS[0]}
   set -e
   TOTAL=$(grep -oP 'Total: \K[0-9]+' "$LOG" | tail -1); FAILED=$(grep -oP 'Failed: \K[0-9]+' "$LOG" | tail -1)

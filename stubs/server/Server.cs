@@ -325,7 +325,7 @@ namespace FaxServer
             // WEBIP: every call below carries a bearer token
             Routes["POST /auth/fromsoftware/settingUserDeviceInfo"] = (r, s) =>
             {
-                if (string.IsNullOrEmpty(Form(r)["device_id"])) return Fail("device_id is missing");
+                // device_id is the first network interface's MAC, empty where that is the loopback (Linux).
                 s.DeviceToken = "DT" + NewKey();
                 return Ok(new JObject { ["thirdparty_a_token"] = s.DeviceToken });
             };
