@@ -303,7 +303,7 @@ namespace CloudFax.Quamevel.Welladex
                 // This runs before MainForm_Load, so FileGridInit and TIFMoniterInit have not run
                 // yet when the driver file is added to gd_File.
                 intPageCount = new ClsTIF().TIFPageCount(_strFileName);
-                intFileCnt = GetFileCnt();
+                intFileCnt = GetFileCnt() + 1;
 
                 SetFileGrid(strFileName, intPageCount.ToString(), intFileCnt);
             }

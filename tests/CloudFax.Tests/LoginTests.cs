@@ -79,6 +79,89 @@ namespace CloudFax.Tests
             Assert.Equal("demo", App.Get<login_id_tbox>(again, "txt_box_id").text);
             Assert.True(App.Get<CheckBox>(again, "chk_IDSave").Checked);
         }
+        [Fact]
+        public void QrSecondFactorLogsInOnceScannedAndTimesOutBackToThePasswordLogin()
+        {
+            var login = Open();
+            App.Type(App.Get<Control>(login, "txt_box_id"), "qrdemo");
+            App.Type(App.Get<Control>(login, "txt_box_pw"), "qr1234");
+            App.Answering(() => App.Click(login, "btn_Login_Click"));
+            Assert.True(App.Get<PictureBox>(login, "pb_QRCode").Visible);
+            Assert.NotNull(App.Get<PictureBox>(login, "pb_QRCode").Image);
+            Assert.False(App.Get<Control>(login, "txt_box_id").Visible);
+
+            // The phone's scan, then the timer's check logs in.
+            string scan = ClsUtil.ReadAppSetting("NONWEBIP") + "/auth/qrcode/scanmobile/@@" + App.Get<string>(login, "_strRandomKey") + "@@" + App.Get<string>(login, "_strPortalMemberNo");
+            using (var web = new System.Net.WebClient()) web.DownloadString(scan);
+            Assert.True(App.Until(() => Application.OpenForms.OfType<MainForm>().Any(f => f.Visible)));
+            App.CloseAll();
+
+            // Unscanned: when the time is up, frmTimeOut takes the user back to the ID/password login.
+            login = Open();
+            App.Type(App.Get<Control>(login, "txt_box_id"), "qrdemo");
+            App.Type(App.Get<Control>(login, "txt_box_pw"), "qr1234");
+            App.Answering(() => App.Click(login, "btn_Login_Click"));
+            App.Set(login, "_intAuthTime", 1);
+            Assert.True(App.Until(() => Application.OpenForms.OfType<frmTimeOut>().Any(f => f.Visible), 5000));
+            App.Click(Application.OpenForms.OfType<frmTimeOut>().First(), "btn_Confirm_Click");
+            Assert.True(App.Get<Control>(login, "txt_box_id").Visible);
+            Assert.False(App.Get<PictureBox>(login, "pb_QRCode").Visible);
+            Assert.DoesNotContain(Application.OpenForms.OfType<MainForm>(), f => f.Visible);
+        }
+
+        [Fact]
+        public void StartedByAnotherProgramWithTenArgumentsOpensTheMainWindowWithTheReceiver()
+        {
+            // The tokens come from a login, as the calling program would hold them.
+            MainForm first = App.Login();
+            string[] tokens = new[] { "_strAccessToken", "_strDeviceToken", "_strCNO", "_strUserID", "_strHashKey" }.Select(n => App.Get<string>(first, n)).ToArray();
+            App.CloseAll();
+
+            // What Program.Main does with ten arguments before it opens frmLogin.
+            string[] args = new[] { "P01", "거래처상사", "김담당", "01012345678", "0311112222" }.Concat(tokens).ToArray();
+            var smarta = new ClsINI(Path.Combine(Path.GetTempPath(), ClsUtil.ReadAppSetting("SMARTAINIFILENAME")));
+            for (int i = 0; i < 5; i++)
+                smarta.INIWriteValue("fax send information", new[] { "productcode", "companyname", "personname", "mobilephone", "faxnumber" }[i], args[i]);
+            new ClsINI(Path.Combine(App.Bin, "CloudFax.ini")).INIWriteValue("WEBFAX", "LOGINTYPE", "SMARTACS");
+
+            var login = new frmLogin("0", "0", ClsUtil.ReadAppSetting("WEBIP"), args);
+            login.Show();
+            Assert.True(App.Until(() => Application.OpenForms.OfType<MainForm>().Any(f => f.Visible)));
+            var main = Application.OpenForms.OfType<MainForm>().First();
+            var grid = App.Get<C1.Win.C1FlexGrid.C1FlexGrid>(main, "gd_Receiver");
+            Assert.True(App.Until(() => Enumerable.Range(1, grid.Rows.Count - 1).Any(r => Convert.ToString(grid.Rows[r][1]).Replace("-", "") == "0311112222")));
+        }
+
+        [Fact]
+        public void StartedWithATifArgumentPutsTheTifOnTheSendScreenAfterLogin()
+        {
+            string tif = Path.Combine(Path.GetTempPath(), "arg-" + Guid.NewGuid().ToString("N") + ".tif");
+            File.WriteAllBytes(tif, TestTif.Make(2, 1728, 100));
+            var login = new frmLogin("0", "", "0", ClsUtil.ReadAppSetting("WEBIP"), tif);
+            login.Show();
+            App.Pump();
+            App.Type(App.Get<Control>(login, "txt_box_id"), "demo");
+            App.Type(App.Get<Control>(login, "txt_box_pw"), "demo1234");
+            App.Answering(() => App.Click(login, "btn_Login_Click"));
+            Assert.True(App.Until(() => Application.OpenForms.OfType<MainForm>().Any(f => f.Visible)));
+            var files = App.Get<C1.Win.C1FlexGrid.C1FlexGrid>(Application.OpenForms.OfType<MainForm>().First(), "gd_File");
+            Assert.True(App.Until(() => files.Rows.Count > 1 && Enumerable.Range(1, files.Rows.Count - 1).Any(r => Convert.ToString(files.Rows[r][1]) != "")));
+        }
+
+        [Fact]
+        public void ASecondStartWhileOneRunsOnlySendsItsMessage()
+        {
+            var isMultipleRun = typeof(frmLogin).Assembly.GetType("CloudFax.Quamevel.Welladex.Program").GetMethod("IsMultipleRun", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            bool first = (bool)isMultipleRun.Invoke(null, null);
+            var mutex = typeof(frmLogin).Assembly.GetType("CloudFax.Quamevel.Welladex.Program").GetField("_Mutex", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            var held = mutex.GetValue(null);
+            bool second = (bool)isMultipleRun.Invoke(null, null);
+            Assert.False(first);
+            Assert.True(second);
+            // The running copy's window is looked up through User32 (the stand-in finds none) and nothing throws.
+            typeof(frmLogin).Assembly.GetType("CloudFax.Quamevel.Welladex.Program").GetMethod("SendMSG", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] });
+            ((System.Threading.Mutex)held).ReleaseMutex();
+        }
     }
 
     [CollectionDefinition("windows", DisableParallelization = true)]
