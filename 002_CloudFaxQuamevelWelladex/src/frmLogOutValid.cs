@@ -10,18 +10,17 @@ namespace CloudFax.Quamevel.Welladex
     /// <summary>
     /// 로그아웃 확인 팝업. 확인 logs out through MainForm.Logout.
     /// </summary>
-    public class frmLogOutValid : Form
+    public class frmLogOutValid : frmQuestionValid
     {
         private MainForm _form;
 
         public frmLogOutValid(MainForm form, string strQuestionText1)
+            : base(strQuestionText1)
         {
-            InitializeComponent();
             this._form = form;
-            this.lbl_Message.Text = strQuestionText1;
         }
 
-        private void btn_Confirm_Click(object sender, EventArgs e)
+        protected override void btn_Confirm_Click(object sender, EventArgs e)
         {
             try
             {
@@ -33,6 +32,20 @@ namespace CloudFax.Quamevel.Welladex
                 using (ClsError clsError = new ClsError()) { clsError.ErrorLogFileSave(ex); }
             }
         }
+    }
+
+    /// <summary>
+    /// 확인/취소 질문 팝업: the window frmLogOutValid and frmExitValid share; each says what 확인 does.
+    /// </summary>
+    public abstract class frmQuestionValid : Form
+    {
+        protected frmQuestionValid(string strQuestionText)
+        {
+            InitializeComponent();
+            this.lbl_Message.Text = strQuestionText;
+        }
+
+        protected abstract void btn_Confirm_Click(object sender, EventArgs e);
 
         private void btn_Cancel_Click(object sender, EventArgs e)
         {
@@ -40,7 +53,7 @@ namespace CloudFax.Quamevel.Welladex
         }
 
         // The form has no border of its own, so a 1-pixel grey frame is painted here.
-        private void frmLogOutValid_Paint(object sender, PaintEventArgs e)
+        private void frmQuestionValid_Paint(object sender, PaintEventArgs e)
         {
             using (Pen p = new Pen(Color.FromArgb(180, 180, 180), 1))
             {
@@ -97,7 +110,7 @@ namespace CloudFax.Quamevel.Welladex
             this.btn_Cancel.UseVisualStyleBackColor = true;
             this.btn_Cancel.Click += new EventHandler(this.btn_Cancel_Click);
             // 
-            // frmLogOutValid
+            // frmQuestionValid
             // 
             this.AcceptButton = this.btn_Confirm;
             this.AutoScaleDimensions = new SizeF(7F, 12F);
@@ -110,11 +123,11 @@ namespace CloudFax.Quamevel.Welladex
             this.Controls.Add(this.lbl_Message);
             this.Font = new Font("돋움", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(129)));
             this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "frmLogOutValid";
+            this.Name = "frmQuestionValid";
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.Manual;
             this.Text = "알림";
-            this.Paint += new PaintEventHandler(this.frmLogOutValid_Paint);
+            this.Paint += new PaintEventHandler(this.frmQuestionValid_Paint);
             this.ResumeLayout(false);
         }
 

@@ -9,17 +9,32 @@ using CloudFax.Quamevel.Framework;
 namespace CloudFax.Quamevel.Welladex
 {
     /// <summary>
-    /// 알림 팝업. Each extra text is one more line of the message.
+    /// 알림 팝업. Each extra text is one more line of the message. The one-message popups
+    /// (frmSearchValid, frmTimeOut, …) are this window with their own text and 확인.
     /// </summary>
     public class frmNoticeValid : Form
     {
         public frmNoticeValid(string strNoticeText1, string strNoticeText2 = null, string strNoticeText3 = null)
+            : this(0, strNoticeText1, strNoticeText2, strNoticeText3)
         {
+        }
+
+        /// <summary>
+        /// The same window with the message and the window nExtraHeight higher (for a longer text).
+        /// </summary>
+        protected frmNoticeValid(int nExtraHeight, string strNoticeText1, string strNoticeText2, string strNoticeText3)
+        {
+            // Layout stays suspended until the extra height is in, so the form's font scaling covers it.
+            this.SuspendLayout();
             InitializeComponent();
+            this.lbl_Message.Height += nExtraHeight;
+            this.btn_Confirm.Top += nExtraHeight;
+            this.ClientSize = new Size(this.ClientSize.Width, this.ClientSize.Height + nExtraHeight);
+            this.ResumeLayout(false);
             this.lbl_Message.Text = string.Join("\r\n", new List<string> { strNoticeText1, strNoticeText2, strNoticeText3 }.FindAll(s => !string.IsNullOrEmpty(s)));
         }
 
-        private void btn_Confirm_Click(object sender, EventArgs e)
+        protected virtual void btn_Confirm_Click(object sender, EventArgs e)
         {
             try
             {

@@ -23,7 +23,7 @@ namespace CloudFax.Quamevel.Welladex.Component
         /// <summary>
         /// 입력 값 (안내 문구 표시 중이면 ""). Setting "" puts the last guide text back.
         /// </summary>
-        public string text
+        public virtual string text
         {
             get { return this.textBox1.ForeColor == Color.Gray ? "" : this.textBox1.Text; }
             set
@@ -55,7 +55,7 @@ namespace CloudFax.Quamevel.Welladex.Component
             }
         }
 
-        private void textBox1_Enter(object sender, EventArgs e)
+        protected virtual void textBox1_Enter(object sender, EventArgs e)
         {
             try
             {
