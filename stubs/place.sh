@@ -35,3 +35,6 @@ for n in FaxViewer FaxScan FaxPrinterInstall; do
 done
 cp "$tools" "$sd/FaxUpdater.exe"
 cp "$here/printer/install.sh" "$here/printer/cloudfax" "$exe/printer/"
+
+# The default fax cover's preview, shown by frmCover: drawn from stubs/cover/cover.ps.
+gs -q -dSAFER -dBATCH -dNOPAUSE -sDEVICE=png16m -r50 -sOutputFile="$exe/333AB71868D54D3DB4A822FCAEB30DCB.png" "$here/cover/cover.ps"

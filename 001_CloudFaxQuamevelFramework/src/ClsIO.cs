@@ -25,10 +25,10 @@ namespace CloudFax.Quamevel.Framework
             return Path.GetFileNameWithoutExtension(strPath);
         }
 
-        /// <summary>The extension without its dot.</summary>
+        /// <summary>The extension with its dot (".pdf"), as FileUpload compares it.</summary>
         public string GetFileExt(string strPath)
         {
-            return Path.GetExtension(strPath).TrimStart('.');
+            return Path.GetExtension(strPath);
         }
 
         public string GetFileName(string strPath)

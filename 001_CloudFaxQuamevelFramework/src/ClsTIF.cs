@@ -207,7 +207,8 @@ namespace CloudFax.Quamevel.Framework
 
             try
             {
-                var img = Image.FromFile(SourceImageName);
+                // Read through a stream: under Mono, Image.FromFile opens the path natively and misses a backslash path.
+                var img = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(SourceImageName)));
                 intPageCount = img.GetFrameCount(FrameDimension.Page);
                 img.Dispose();
                 return intPageCount;

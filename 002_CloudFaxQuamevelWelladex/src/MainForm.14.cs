@@ -88,6 +88,24 @@ namespace CloudFax.Quamevel.Welladex
                     if (joResData["resultCode"].ToString().Equals("200"))
                     {
                         intRet = 1;
+
+                        //주소록/거래처에 없는 수신자 -> 전송 후 저장 목록 (FaxSendSaveInit)
+                        _RecvInfoList.Clear();
+                        for (int i = 0; i < _FaxRecvInfo.Length; i++)
+                        {
+                            AddTradeAddressRecvInfoList(HttpUtility.UrlEncode(_FaxRecvInfo[i].strComName), HttpUtility.UrlEncode(_FaxRecvInfo[i].strUserName), _FaxRecvInfo[i].strFaxNo, _FaxRecvInfo[i].strMobileNo);
+                        }
+
+                        _intAddressCnt = _RecvInfoList.Count;
+                        gd_Address.Rows.Count = 1;
+                        gd_Address.Rows.Add(Math.Max(4, _intAddressCnt));
+                        for (int i = 0; i < _intAddressCnt; i++)
+                        {
+                            gd_Address.Rows[i + 1]["FaxNo"] = _RecvInfoList[i].FaxNo;
+                            gd_Address.Rows[i + 1]["ComName"] = _RecvInfoList[i].ComName;
+                            gd_Address.Rows[i + 1]["UserName"] = _RecvInfoList[i].UserName;
+                            gd_Address.Rows[i + 1]["MobileNo"] = _RecvInfoList[i].MobileNo;
+                        }
                     }
                 }
                 else if (strStatusCode.Equals("401"))

@@ -75,7 +75,7 @@ namespace CloudFax.Quamevel.Welladex
 
             try
             {
-                using (Image img = Image.FromFile(strSrcFilePath))
+                using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(strSrcFilePath))))
                 {
                     pages.Add(EncodePage(img, true));
                 }
@@ -112,7 +112,7 @@ namespace CloudFax.Quamevel.Welladex
                     return 100;
                 }
 
-                using (Image img = Image.FromFile(strSrcFilePath))
+                using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(strSrcFilePath))))
                 {
                     int intPageCnt = img.GetFrameCount(FrameDimension.Page);
 

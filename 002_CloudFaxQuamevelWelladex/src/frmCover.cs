@@ -278,7 +278,7 @@ namespace CloudFax.Quamevel.Welladex
                 this._strCoverKey = this.dic_cover[this.cb_fax_list.Text];
 
                 ///fax 사본 보여지는 곳
-                Image t = Image.FromFile(string.Format("{0}\\{1}.png", Application.StartupPath, this._strCoverKey));
+                Image t = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, this._strCoverKey + ".png"));
                 // Copies and scales the image to the 353x418 preview size. The copy lets the
                 // source be disposed, which releases the file lock that Image.FromFile holds. If
                 // the PNG is missing, the error is logged and the img_No background remains.

@@ -79,6 +79,7 @@ namespace FaxServer
         public string FaxKey, Box, Subject = "", ComName = "", UserName = "", FaxNo = "", MiniKey = "", Time = "09:00";
         public int DaysAgo, Pages = 1;
         public string IsRead = "0", Lock = "1", LockEmp = "", File = "fax.tif", Status = "sent", Type = "국내";
+        public string MobileNo = "", SendMsg = "", CallbackNo = "";   // a fax+SMS send: the text goes to MobileNo from CallbackNo
         public bool Trash;
         [JsonIgnore] public DateTime Date; [JsonIgnore] public DateTime? DueAt; [JsonIgnore] public byte[] Tif;
         [JsonIgnore] public string TiffFileName => FaxKey + ".tif";
@@ -566,6 +567,7 @@ namespace FaxServer
                 o["FaxCount"] = 1;
                 o["FaxSuccessCount"] = st == "sent" ? 1 : 0;
                 o["FaxFailCount"] = st == "fail" ? 1 : 0;
+                if (f.SendMsg != "") { o["MobileNo"] = f.MobileNo; o["SendMsg"] = f.SendMsg; o["CallbackNo"] = f.CallbackNo; }
             }
             return o;
         }
@@ -763,6 +765,7 @@ namespace FaxServer
                     FaxNo = no, MiniKey = line?.MiniKey ?? "", Pages = pages, IsRead = "1", Lock = S(info, "FaxImageLock") == "0" ? "0" : "1",
                     Type = bulk ? "대량" : no.StartsWith("00") ? "국제" : "국내", Date = at, Tif = file.Data,
                     Status = valid ? "wait" : "fail", DueAt = valid ? at : (DateTime?)null,
+                    MobileNo = Digits(S(rc, "MobileNo")), SendMsg = Digits(S(rc, "MobileNo")) != "" ? msg : "", CallbackNo = Digits(S(info, "CallbackNo")),
                 };
                 f.LockEmp = f.Lock == "0" ? s.U.EmployeeNo : "";
                 if (valid) use += D.Prices.FaxPrice * pages + (Digits(S(rc, "MobileNo")) != "" ? msgPrice : 0);

@@ -116,6 +116,7 @@ namespace CloudFax.Tests
             MainForm first = App.Login();
             string[] tokens = new[] { "_strAccessToken", "_strDeviceToken", "_strCNO", "_strUserID", "_strHashKey" }.Select(n => App.Get<string>(first, n)).ToArray();
             App.CloseAll();
+            App.Pump(1000);   // the closed window's folder monitor ends within a pass
 
             // What Program.Main does with ten arguments before it opens frmLogin.
             string[] args = new[] { "P01", "거래처상사", "김담당", "01012345678", "0311112222" }.Concat(tokens).ToArray();

@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using CloudFax.Quamevel.Framework;
+using CloudFax.Quamevel.Welladex;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace CloudFax.Tests
+{
+    /// <summary>The send window's jobs (MainForm), after login, against the server replacement.</summary>
+    [Collection("windows")]
+    public class SendTests : IDisposable
+    {
+        static string Temp => ClsUtil.GetSystemDrive() + ClsUtil.ReadAppSetting("TEMPDIR");
+        readonly string _src = Path.Combine(Path.GetTempPath(), "sendtests");
+
+        // Under Mono, System.Web's first URL-encoding of non-ASCII text (AddTrade, the names) looks up the
+        // encoder in the web configuration, which replaces this test domain's App.config settings; the
+        // default encoder set beforehand avoids that look-up (the program itself runs in a default domain).
+        static SendTests()
+        {
+            Type.GetType("System.Web.Util.HttpEncoder, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
+                .GetProperty("Current").SetValue(null, Activator.CreateInstance(Type.GetType("System.Web.Util.HttpEncoder, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")));
+        }
+
+        public SendTests()
+        {
+            App.StartServer();
+            File.Delete(Path.Combine(App.Bin, "CloudFax.ini"));
+            if (Directory.Exists(Temp)) foreach (var f in Directory.GetFiles(Temp)) File.Delete(f);
+            Directory.CreateDirectory(_src);
+        }
+        public void Dispose() { App.CloseAll(); App.StopServer(); }
+
+        MainForm Main()
+        {
+            var main = App.Login();
+            App.Until(() => App.Get<ComboBox>(main, "cb_FaxNo").Items.Count > 0 && App.Get<Label>(main, "lbl_RemainPoint2").Text == "50,000");
+            return main;
+        }
+
+        // Types a value into a cell through the grid's editor, as a user does.
+        static List<string> TypeCell(C1FlexGrid grid, int row, int col, string text) => App.Answering(() =>
+        {
+            grid.StartEditing(row, col);
+            grid.Editor.Text = text;
+            grid.FinishEditing();
+        });
+
+        // Clicks a button of the window through its handler, the button as sender.
+        static List<string> Press(Form form, string button, string handler) =>
+            App.Answering(() => App.Call(form, handler, App.Get<Control>(form, button), EventArgs.Empty));
+
+        // Clicks a cell of a grid with the mouse; x is taken from the cell's left edge (centre when omitted).
+        static void ClickCell(C1FlexGrid g, int row, int col, Func<System.Drawing.Rectangle, int> x = null)
+        {
+            var r = g.GetCellRect(row, col);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, x == null ? r.X + r.Width / 2 : x(r), r.Y + r.Height / 2, 0);
+            foreach (var m in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(m, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(g, new object[] { e });
+        }
+
+        // Answers the open-file dialog (Mono's FileDialog form) with a file, as a user picks one.
+        static Action<Form> Pick(string file) => f =>
+        {
+            var dlg = f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Select(x => x.GetValue(f)).OfType<FileDialog>().FirstOrDefault();
+            if (dlg == null) { f.Close(); return; }
+            App.Get<ComboBox>(dlg, "fileNameComboBox").Text = file;
+            App.Call(dlg, "OnClickOpenSaveButton", null, EventArgs.Empty);
+        };
+
+        static string ViewerLog => Path.Combine(App.Bin, "Log", "FaxTools.log");
+
+        // Drops files on the files grid (the program's drop handler).
+        static List<string> Drop(MainForm main, params string[] files) => App.Answering(() =>
+        {
+            var grid = App.Get<C1FlexGrid>(main, "gd_File");
+            App.Call(main, "gd_File_DragDrop", null, new ElevatedDragDropArgs { HWnd = grid.Handle, Files = files });
+        });
+
+        // A one-page TIF, a PNG and a two-page PDF, as a user has them.
+        string Image(string name, System.Drawing.Imaging.ImageFormat format)
+        {
+            string p = Path.Combine(_src, name);
+            using (var b = new System.Drawing.Bitmap(400, 300))
+            using (var g = System.Drawing.Graphics.FromImage(b))
+            {
+                g.Clear(System.Drawing.Color.White);
+                g.FillRectangle(System.Drawing.Brushes.Black, 50, 50, 100, 40);
+                b.Save(p, format);
+            }
+            return p;
+        }
+
+        string Pdf(string name)
+        {
+            string p = Path.Combine(_src, name);
+            File.WriteAllText(p, "%PDF-1.4\n1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n" +
+                "2 0 obj << /Type /Pages /Kids [3 0 R 4 0 R] /Count 2 /MediaBox [0 0 595 842] >> endobj\n" +
+                "3 0 obj << /Type /Page /Parent 2 0 R >> endobj\n4 0 obj << /Type /Page /Parent 2 0 R >> endobj\n" +
+                "trailer << /Root 1 0 R >>\n%%EOF\n");
+            return p;
+        }
+
+        static JToken Post(MainForm main, string path, JObject body)
+        {
+            var api = App.Get<object>(main, "_api");
+            var args = new object[] { main._strWEBIP + path, path, body, null };
+            var res = (string)api.GetType().GetMethod("PostRequest", new[] { typeof(string), typeof(string), typeof(JObject), typeof(string).MakeByRefType() }).Invoke(api, args);
+            Assert.Equal("200", args[3]);
+            return JObject.Parse(res)["resultData"];
+        }
+
+        static string[] Rows(C1FlexGrid g, string col) =>
+            Enumerable.Range(1, g.Rows.Count - 1).Select(i => g.Rows[i][col]?.ToString() ?? "").Where(s => s != "").ToArray();
+
+        [Fact]
+        public void SendingAFaxFillsTheSendBoxTakesPointsAndOffersContactsAsPartners()
+        {
+            var main = Main();
+            var rec = App.Get<C1FlexGrid>(main, "gd_Receiver");
+            TypeCell(rec, 1, 1, "0311112222");
+            TypeCell(rec, 2, 1, "0313334444");
+            TypeCell(rec, 3, 1, "0319990002");   // a contact, not yet a partner
+            Drop(main, Pdf("doc.pdf"));
+            Assert.True(App.Until(() => Rows(App.Get<C1FlexGrid>(main, "gd_File"), "FilePages").SequenceEqual(new[] { "2" })));
+            App.Type(App.Get<Control>(main, "txt_box_FaxSubject"), "발주서");
+
+            Press(main, "btn_Send_Fax", "btn_Send_Fax_Click");
+            var confirm = Application.OpenForms.OfType<frmFaxSend>().Single();
+            Assert.Equal("031-111-2222 외 2건", App.Get<Label>(confirm, "lbl_FaxNo").Text);
+            App.Answering(() => App.Click(confirm, "btn_Confirm_Click"));
+
+            var sent = Post(main, "/fax/Welladex/GetSendFaxList", new JObject
+            {
+                ["ListCount"] = "10", ["PageNumber"] = "1", ["BeginDate"] = DateTime.Now.ToString("yyyyMM01"), ["EndDate"] = DateTime.Now.ToString("yyyyMMdd"),
+                ["SortValue"] = "RSDate", ["SortType"] = "1", ["BoxKey"] = "", ["SendStatusType"] = "", ["FaxSendType"] = "", ["MiniKey"] = "", ["ListType"] = "0",
+            })["SendFaxList"].Where(f => (string)f["Subject"] == "발주서").ToList();
+            Assert.Equal(new[] { "0311112222", "0313334444", "0319990002" }, sent.Select(f => (string)f["SendFaxNumber"]).OrderBy(x => x));
+            Assert.All(sent, f => Assert.Equal(2, (int)f["Pages"]));
+            Assert.True(App.Until(() => App.Get<Label>(main, "lbl_RemainPoint2").Text != "50,000"));
+
+            // The after-send panel offers the receiver that is a contact but not yet a partner; saved as a partner, it is one.
+            Assert.True(App.Get<Panel>(main, "panel3").Visible);
+            var addr = App.Get<C1FlexGrid>(main, "gd_Address");
+            Assert.Equal(new[] { "031-999-0002" }, Rows(addr, "FaxNo"));
+            addr.Rows[1][0] = true; addr.Rows[1]["ComName"] = "새회사"; addr.Rows[1]["UserName"] = "김새로"; addr.Rows[1]["Type"] = "거래처";
+            Assert.Empty(Press(main, "btn_FaxSend_Save", "btn_FaxSend_Save_Click"));
+            Assert.Equal(1, App.Call(main, "SearchTrade", "031-999-0002"));
+            Assert.False(App.Get<Panel>(main, "panel3").Visible);
+            Assert.True(App.Until(() => App.Get<List<RecvInfo>>(main, "_RecentList").Take(3).Select(r => r.FaxNo).OrderBy(x => x)
+                .SequenceEqual(new[] { "031-111-2222", "031-333-4444", "031-999-0002" })));
+        }
+
+        [Fact]
+        public void CoverGoesFirstWhenTickedAndLeavesWhenUnticked()
+        {
+            var main = Main();
+            var files = App.Get<C1FlexGrid>(main, "gd_File");
+            Drop(main, Pdf("a.pdf"));
+            var chk = App.Get<CheckBox>(main, "chk_SetCover");
+            chk.Checked = true;
+            App.Answering(() => App.Call(main, "chk_SetCover_MouseClick", chk, null), f => { if (f is frmCover) App.Click(f, "btn_Confirm_Click"); else f.Close(); });
+            Assert.Equal(new[] { "[팩스표지]", "a.TIF" }, Rows(files, "FileName"));
+            Assert.Equal(new[] { "1", "2" }, Rows(files, "FilePages"));
+            Assert.Equal("1", App.Get<string>(main, "_strCoverUse"));
+            chk.Checked = false;
+            App.Answering(() => App.Call(main, "chk_SetCover_MouseClick", chk, null));
+            Assert.Equal(new[] { "a.TIF" }, Rows(files, "FileName"));
+        }
+
+        [Fact]
+        public void ChosenSenderNumberIsSentAndKeptForTheNextStart()
+        {
+            var main = Main();
+            var faxNo = App.Get<ComboBox>(main, "cb_FaxNo");
+            faxNo.SelectedIndex = 1;
+            Assert.Equal("0310000002", App.Get<FaxSendInfo>(main, "_FaxSendInfo").strFaxNo);
+            string saved = new ClsINI(Path.Combine(App.Bin, "CloudFax.ini")).INIReadValue("WEBFAX", "MDM_SEL");
+            Assert.Equal("1", saved);
+            App.CloseAll();
+
+            var login = new frmLogin("0", "", saved, ClsUtil.ReadAppSetting("WEBIP"));
+            login.Show();
+            App.Type(App.Get<Control>(login, "txt_box_id"), "demo");
+            App.Type(App.Get<Control>(login, "txt_box_pw"), "demo1234");
+            App.Answering(() => App.Click(login, "btn_Login_Click"));
+            Assert.True(App.Until(() => Application.OpenForms.OfType<MainForm>().Any(f => f.Visible)));
+            var again = App.Get<ComboBox>(Application.OpenForms.OfType<MainForm>().First(), "cb_FaxNo");
+            Assert.True(App.Until(() => again.SelectedIndex == 1));
+        }
+    }
+}
