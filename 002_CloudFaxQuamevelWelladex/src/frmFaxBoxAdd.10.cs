@@ -242,14 +242,11 @@ namespace CloudFax.Quamevel.Welladex
         {
             string strURI = string.Empty;
             string strUrlPath = string.Empty;
-            string strRetMsg = string.Empty;
-            string strErrorMsg = string.Empty;
             string strYear;
             string strMonth;
             string strBeginDate;
             string strEndDate;
             string strLastDay;
-            Point ptFaxList;
             JObject oPostJO = null;
 
             try
@@ -282,118 +279,7 @@ namespace CloudFax.Quamevel.Welladex
                 oPostJO.Add("SearchType", this._strSearchType);
                 oPostJO.Add("Keyword", this._strSearchKeyword);
 
-                strRetMsg = _api.PostRequest(strURI, strUrlPath, oPostJO, out strErrorMsg);
-                #endregion
-
-                #region 팩스 검색 결과
-                if (strErrorMsg.Equals("200"))
-                {
-                    JObject oResultJO = JObject.Parse(strRetMsg);
-
-                    string strResultCode = oResultJO["resultCode"].ToString();
-
-                    this.pn_FaxList.Controls.Clear();
-                    this._FaxList.Clear();
-
-                    if (strResultCode.Equals("200"))
-                    {
-                        JObject oResultData = JObject.Parse(oResultJO["resultData"].ToString());
-
-                        if (oResultData["AllRowCount"] == null)
-                        {
-                            this.pn_FaxList.Controls.Add(this.pb_Empty);
-                            this.pb_Empty.Visible = true;
-                            this._intFaxListCnt = 0;
-                        }
-                        else if (!string.IsNullOrEmpty(oResultData["AllRowCount"].ToString()))
-                        {
-                            this._intFaxListCnt = Convert.ToInt32(oResultData["AllRowCount"].ToString());
-                        }
-                        else
-                        {
-                            this.pn_FaxList.Controls.Add(this.pb_Empty);
-                            this.pb_Empty.Visible = true;
-                            this._intFaxListCnt = 0;
-                        }
-
-                        if (this._intFaxListCnt > 0)
-                        {
-                            JArray oResultData1 = JArray.Parse(oResultData["SearchFaxList"].ToString());
-                            faxitem[] faxFax = new faxitem[oResultData1.Count];
-
-                            for (int i = 0; i < oResultData1.Count; i++)
-                            {
-                                faxFax[i] = new faxitem();
-
-                                #region faxitem 속성 세팅
-                                if (i % 3 == 0)
-                                {
-                                    ptFaxList = new Point(30, 10 + 334 * (i / 3));
-                                    faxFax[i].Location = ptFaxList;
-                                }
-                                else if (i % 3 == 1)
-                                {
-                                    ptFaxList = new Point(217, 10 + 334 * (i / 3));
-                                    faxFax[i].Location = ptFaxList;
-                                }
-                                else if (i % 3 == 2)
-                                {
-                                    ptFaxList = new Point(400, 10 + 334 * (i / 3));
-                                    faxFax[i].Location = ptFaxList;
-                                }
-
-                                faxFax[i].FaxKey = oResultData1[i]["FaxKey"].ToString();
-                                faxFax[i].BoxKey = oResultData1[i]["BoxKey"].ToString();
-                                faxFax[i].BoxYear = oResultData1[i]["BoxYear"].ToString();
-                                faxFax[i].FaxLockImage = oResultData1[i]["FaxImageLock"].ToString();
-                                faxFax[i].FaxLockImageEmployeeNo = oResultData1[i]["FaxImageLockEmployee_no"].ToString();
-                                faxFax[i].TiffFileName = oResultData1[i]["TiffFileName"].ToString();
-                                faxFax[i].Subject = oResultData1[i]["Subject"].ToString();
-                                faxFax[i].RSDate = ClsUtil.GetRSDate(oResultData1[i]["RSDate"].ToString());
-                                faxFax[i].RSComName = oResultData1[i]["RSComName"].ToString();
-                                faxFax[i].RSUserName = oResultData1[i]["RSUserName"].ToString();
-                                faxFax[i].SendFaxNo = ClsUtil.AddDash(oResultData1[i]["SendFaxNumber"].ToString());
-                                faxFax[i].IsOwner = IsOwner(faxFax[i]);
-
-                                if (faxFax[i].FaxLockImage.Equals("0") && faxFax[i].IsOwner)
-                                {
-                                    faxFax[i].pb_FaxLock.Visible = true;
-                                }
-                                else
-                                {
-                                    faxFax[i].pb_FaxLock.Visible = false;
-                                }
-
-                                if (string.IsNullOrEmpty(faxFax[i].RSComName))
-                                {
-                                    faxFax[i].lbl_FaxNo.Location = new System.Drawing.Point(22, 267);
-                                }
-                                faxFax[i].Read = oResultData1[i]["IsRead"].ToString();
-                                faxFax[i].PagesCount = Convert.ToInt32(oResultData1[i]["Pages"].ToString());
-                                faxFax[i].CheckedChange += new faxitem.UserCheckedChangeEventHandler(faxitem_CheckedChange);
-                                faxFax[i].ImageClick += new faxitem.UserImageClickEventHandler(faxitem_ImageClick);
-                                faxFax[i].ImagePaint += new faxitem.UserImagePaintEventHandler(faxitem_ImagePaint);
-                                faxFax[i].BringToFront();
-                                #endregion
-
-                                this._FaxList.Add(faxFax[i]);
-                            }
-
-                            this.pn_FaxList.Controls.AddRange(faxFax);
-                        }
-                        else if (this._intFaxListCnt == 0)
-                        {
-                            this.pn_FaxList.Controls.Add(this.pb_Empty);
-                            this.pb_Empty.Visible = true;
-                        }
-                    }
-                }
-                else
-                {
-                    if (strErrorMsg.Equals("401"))
-                        _form.ShowTimeOutPopUp();
-                }
-                #endregion
+                FaxSearchResult(strURI, strUrlPath, oPostJO);
             }
             catch (Exception ex)
             {
@@ -411,9 +297,6 @@ namespace CloudFax.Quamevel.Welladex
         {
             string strURI = string.Empty;
             string strUrlPath = string.Empty;
-            string strRetMsg = string.Empty;
-            string strErrorMsg = string.Empty;
-            Point ptFaxList;
             JObject oPostJO = null;
 
             try
@@ -444,118 +327,7 @@ namespace CloudFax.Quamevel.Welladex
                 oPostJO.Add("FaxNo", this.txt_box_FaxNo.Text.Replace("-", ""));
                 oPostJO.Add("TrashYN", this.chk_IsDelete.Checked ? "Y" : "N");  //휴지통 포함
 
-                strRetMsg = _api.PostRequest(strURI, strUrlPath, oPostJO, out strErrorMsg);
-                #endregion
-
-                #region 팩스 상세검색 결과
-                if (strErrorMsg.Equals("200"))
-                {
-                    JObject oResultJO = JObject.Parse(strRetMsg);
-
-                    string strResultCode = oResultJO["resultCode"].ToString();
-
-                    this.pn_FaxList.Controls.Clear();
-                    this._FaxList.Clear();
-
-                    if (strResultCode.Equals("200"))
-                    {
-                        JObject oResultData = JObject.Parse(oResultJO["resultData"].ToString());
-
-                        if (oResultData["AllRowCount"] == null)
-                        {
-                            this.pn_FaxList.Controls.Add(this.pb_Empty);
-                            this.pb_Empty.Visible = true;
-                            this._intFaxListCnt = 0;
-                        }
-                        else if (!string.IsNullOrEmpty(oResultData["AllRowCount"].ToString()))
-                        {
-                            this._intFaxListCnt = Convert.ToInt32(oResultData["AllRowCount"].ToString());
-                        }
-                        else
-                        {
-                            this.pn_FaxList.Controls.Add(this.pb_Empty);
-                            this.pb_Empty.Visible = true;
-                            this._intFaxListCnt = 0;
-                        }
-
-                        if (this._intFaxListCnt > 0)
-                        {
-                            JArray oResultData1 = JArray.Parse(oResultData["SearchFaxList"].ToString());
-                            faxitem[] faxFax = new faxitem[oResultData1.Count];
-
-                            for (int i = 0; i < oResultData1.Count; i++)
-                            {
-                                faxFax[i] = new faxitem();
-
-                                #region faxitem 속성 세팅
-                                if (i % 3 == 0)
-                                {
-                                    ptFaxList = new Point(30, 10 + 334 * (i / 3));
-                                    faxFax[i].Location = ptFaxList;
-                                }
-                                else if (i % 3 == 1)
-                                {
-                                    ptFaxList = new Point(217, 10 + 334 * (i / 3));
-                                    faxFax[i].Location = ptFaxList;
-                                }
-                                else if (i % 3 == 2)
-                                {
-                                    ptFaxList = new Point(400, 10 + 334 * (i / 3));
-                                    faxFax[i].Location = ptFaxList;
-                                }
-
-                                faxFax[i].FaxKey = oResultData1[i]["FaxKey"].ToString();
-                                faxFax[i].BoxKey = oResultData1[i]["BoxKey"].ToString();
-                                faxFax[i].BoxYear = oResultData1[i]["BoxYear"].ToString();
-                                faxFax[i].FaxLockImage = oResultData1[i]["FaxImageLock"].ToString();
-                                faxFax[i].FaxLockImageEmployeeNo = oResultData1[i]["FaxImageLockEmployee_no"].ToString();
-                                faxFax[i].TiffFileName = oResultData1[i]["TiffFileName"].ToString();
-                                faxFax[i].Subject = oResultData1[i]["Subject"].ToString();
-                                faxFax[i].RSDate = ClsUtil.GetRSDate(oResultData1[i]["RSDate"].ToString());
-                                faxFax[i].RSComName = oResultData1[i]["RSComName"].ToString();
-                                faxFax[i].RSUserName = oResultData1[i]["RSUserName"].ToString();
-                                faxFax[i].SendFaxNo = ClsUtil.AddDash(oResultData1[i]["SendFaxNumber"].ToString());
-                                faxFax[i].IsOwner = IsOwner(faxFax[i]);
-
-                                if (faxFax[i].FaxLockImage.Equals("0") && faxFax[i].IsOwner)
-                                {
-                                    faxFax[i].pb_FaxLock.Visible = true;
-                                }
-                                else
-                                {
-                                    faxFax[i].pb_FaxLock.Visible = false;
-                                }
-
-                                if (string.IsNullOrEmpty(faxFax[i].RSComName))
-                                {
-                                    faxFax[i].lbl_FaxNo.Location = new System.Drawing.Point(22, 267);
-                                }
-                                faxFax[i].Read = oResultData1[i]["IsRead"].ToString();
-                                faxFax[i].PagesCount = Convert.ToInt32(oResultData1[i]["Pages"].ToString());
-                                faxFax[i].CheckedChange += new faxitem.UserCheckedChangeEventHandler(faxitem_CheckedChange);
-                                faxFax[i].ImageClick += new faxitem.UserImageClickEventHandler(faxitem_ImageClick);
-                                faxFax[i].ImagePaint += new faxitem.UserImagePaintEventHandler(faxitem_ImagePaint);
-                                faxFax[i].BringToFront();
-                                #endregion
-
-                                this._FaxList.Add(faxFax[i]);
-                            }
-
-                            this.pn_FaxList.Controls.AddRange(faxFax);
-                        }
-                        else if (this._intFaxListCnt == 0)
-                        {
-                            this.pn_FaxList.Controls.Add(this.pb_Empty);
-                            this.pb_Empty.Visible = true;
-                        }
-                    }
-                }
-                else
-                {
-                    if (strErrorMsg.Equals("401"))
-                        _form.ShowTimeOutPopUp();
-                }
-                #endregion
+                FaxSearchResult(strURI, strUrlPath, oPostJO);
             }
             catch (Exception ex)
             {
@@ -564,6 +336,126 @@ namespace CloudFax.Quamevel.Welladex
                     err.ErrorLogFileSave(ex);
                 }
             }
+        }
+
+        /// <summary>
+        /// 검색 요청을 보내고 결과를 팩스 목록에 표시 (FaxSearch, FaxSearchDetail)
+        /// </summary>
+        private void FaxSearchResult(string strURI, string strUrlPath, JObject oPostJO)
+        {
+            string strErrorMsg = string.Empty;
+            Point ptFaxList;
+            string strRetMsg = _api.PostRequest(strURI, strUrlPath, oPostJO, out strErrorMsg);
+
+            #region 팩스 검색 결과
+            if (strErrorMsg.Equals("200"))
+            {
+                JObject oResultJO = JObject.Parse(strRetMsg);
+
+                string strResultCode = oResultJO["resultCode"].ToString();
+
+                this.pn_FaxList.Controls.Clear();
+                this._FaxList.Clear();
+
+                if (strResultCode.Equals("200"))
+                {
+                    JObject oResultData = JObject.Parse(oResultJO["resultData"].ToString());
+
+                    if (oResultData["AllRowCount"] == null)
+                    {
+                        this.pn_FaxList.Controls.Add(this.pb_Empty);
+                        this.pb_Empty.Visible = true;
+                        this._intFaxListCnt = 0;
+                    }
+                    else if (!string.IsNullOrEmpty(oResultData["AllRowCount"].ToString()))
+                    {
+                        this._intFaxListCnt = Convert.ToInt32(oResultData["AllRowCount"].ToString());
+                    }
+                    else
+                    {
+                        this.pn_FaxList.Controls.Add(this.pb_Empty);
+                        this.pb_Empty.Visible = true;
+                        this._intFaxListCnt = 0;
+                    }
+
+                    if (this._intFaxListCnt > 0)
+                    {
+                        JArray oResultData1 = JArray.Parse(oResultData["SearchFaxList"].ToString());
+                        faxitem[] faxFax = new faxitem[oResultData1.Count];
+
+                        for (int i = 0; i < oResultData1.Count; i++)
+                        {
+                            faxFax[i] = new faxitem();
+
+                            #region faxitem 속성 세팅
+                            if (i % 3 == 0)
+                            {
+                                ptFaxList = new Point(30, 10 + 334 * (i / 3));
+                                faxFax[i].Location = ptFaxList;
+                            }
+                            else if (i % 3 == 1)
+                            {
+                                ptFaxList = new Point(217, 10 + 334 * (i / 3));
+                                faxFax[i].Location = ptFaxList;
+                            }
+                            else if (i % 3 == 2)
+                            {
+                                ptFaxList = new Point(400, 10 + 334 * (i / 3));
+                                faxFax[i].Location = ptFaxList;
+                            }
+
+                            faxFax[i].FaxKey = oResultData1[i]["FaxKey"].ToString();
+                            faxFax[i].BoxKey = oResultData1[i]["BoxKey"].ToString();
+                            faxFax[i].BoxYear = oResultData1[i]["BoxYear"].ToString();
+                            faxFax[i].FaxLockImage = oResultData1[i]["FaxImageLock"].ToString();
+                            faxFax[i].FaxLockImageEmployeeNo = oResultData1[i]["FaxImageLockEmployee_no"].ToString();
+                            faxFax[i].TiffFileName = oResultData1[i]["TiffFileName"].ToString();
+                            faxFax[i].Subject = oResultData1[i]["Subject"].ToString();
+                            faxFax[i].RSDate = ClsUtil.GetRSDate(oResultData1[i]["RSDate"].ToString());
+                            faxFax[i].RSComName = oResultData1[i]["RSComName"].ToString();
+                            faxFax[i].RSUserName = oResultData1[i]["RSUserName"].ToString();
+                            faxFax[i].SendFaxNo = ClsUtil.AddDash(oResultData1[i]["SendFaxNumber"].ToString());
+                            faxFax[i].IsOwner = IsOwner(faxFax[i]);
+
+                            if (faxFax[i].FaxLockImage.Equals("0") && faxFax[i].IsOwner)
+                            {
+                                faxFax[i].pb_FaxLock.Visible = true;
+                            }
+                            else
+                            {
+                                faxFax[i].pb_FaxLock.Visible = false;
+                            }
+
+                            if (string.IsNullOrEmpty(faxFax[i].RSComName))
+                            {
+                                faxFax[i].lbl_FaxNo.Location = new System.Drawing.Point(22, 267);
+                            }
+                            faxFax[i].Read = oResultData1[i]["IsRead"].ToString();
+                            faxFax[i].PagesCount = Convert.ToInt32(oResultData1[i]["Pages"].ToString());
+                            faxFax[i].CheckedChange += new faxitem.UserCheckedChangeEventHandler(faxitem_CheckedChange);
+                            faxFax[i].ImageClick += new faxitem.UserImageClickEventHandler(faxitem_ImageClick);
+                            faxFax[i].ImagePaint += new faxitem.UserImagePaintEventHandler(faxitem_ImagePaint);
+                            faxFax[i].BringToFront();
+                            #endregion
+
+                            this._FaxList.Add(faxFax[i]);
+                        }
+
+                        this.pn_FaxList.Controls.AddRange(faxFax);
+                    }
+                    else if (this._intFaxListCnt == 0)
+                    {
+                        this.pn_FaxList.Controls.Add(this.pb_Empty);
+                        this.pb_Empty.Visible = true;
+                    }
+                }
+            }
+            else
+            {
+                if (strErrorMsg.Equals("401"))
+                    _form.ShowTimeOutPopUp();
+            }
+            #endregion
         }
     }
 }
