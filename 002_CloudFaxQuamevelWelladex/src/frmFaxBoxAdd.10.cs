@@ -279,6 +279,8 @@ namespace CloudFax.Quamevel.Welladex
                 oPostJO.Add("SearchType", this._strSearchType);
                 oPostJO.Add("Keyword", this._strSearchKeyword);
 
+                #endregion
+
                 FaxSearchResult(strURI, strUrlPath, oPostJO);
             }
             catch (Exception ex)
@@ -326,6 +328,8 @@ namespace CloudFax.Quamevel.Welladex
                 oPostJO.Add("ComName", this.txt_box_ComName.Text);
                 oPostJO.Add("FaxNo", this.txt_box_FaxNo.Text.Replace("-", ""));
                 oPostJO.Add("TrashYN", this.chk_IsDelete.Checked ? "Y" : "N");  //휴지통 포함
+
+                #endregion
 
                 FaxSearchResult(strURI, strUrlPath, oPostJO);
             }
