@@ -175,6 +175,23 @@ namespace CloudFax.Tests
         }
 
         [Fact]
+        public void CloseHidesToTheTrayTheTrayMenuRestoresAndLogoutReturnsToTheLogin()
+        {
+            MainForm main = App.Login();
+            App.Click(main, "pb_Close_Click");
+            Assert.True(App.Until(() => !main.Visible));
+            App.Click(main, "menu_01_Click");
+            Assert.True(main.Visible);
+
+            var shown = App.Answering(() => App.Click(main, "pb_Logout_Click"), f => App.Click(f, "btn_Confirm_Click"));
+            Assert.Contains(shown, s => s.Contains("로그아웃 하시겠습니까?"));
+            Assert.True(App.Until(() => !main.Visible));
+            var login = Application.OpenForms.OfType<frmLogin>().Single();
+            Assert.True(login.Visible);
+            Assert.True(App.Get<Control>(login, "txt_box_id").Visible);
+        }
+
+        [Fact]
         public void ChosenSenderNumberIsSentAndKeptForTheNextStart()
         {
             var main = Main();
