@@ -18,15 +18,6 @@ namespace CloudFax.Tests
         static string Temp => ClsUtil.GetSystemDrive() + ClsUtil.ReadAppSetting("TEMPDIR");
         readonly string _src = Path.Combine(Path.GetTempPath(), "sendtests");
 
-        // Under Mono, System.Web's first URL-encoding of non-ASCII text (AddTrade, the names) looks up the
-        // encoder in the web configuration, which replaces this test domain's App.config settings; the
-        // default encoder set beforehand avoids that look-up (the program itself runs in a default domain).
-        static SendTests()
-        {
-            Type.GetType("System.Web.Util.HttpEncoder, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
-                .GetProperty("Current").SetValue(null, Activator.CreateInstance(Type.GetType("System.Web.Util.HttpEncoder, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")));
-        }
-
         public SendTests()
         {
             App.StartServer();
@@ -55,47 +46,12 @@ namespace CloudFax.Tests
         static List<string> Press(Form form, string button, string handler) =>
             App.Answering(() => App.Call(form, handler, App.Get<Control>(form, button), EventArgs.Empty));
 
-        // Clicks a cell of a grid with the mouse; x is taken from the cell's left edge (centre when omitted).
-        static void ClickCell(C1FlexGrid g, int row, int col, Func<System.Drawing.Rectangle, int> x = null)
-        {
-            var r = g.GetCellRect(row, col);
-            var e = new MouseEventArgs(MouseButtons.Left, 1, x == null ? r.X + r.Width / 2 : x(r), r.Y + r.Height / 2, 0);
-            foreach (var m in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-                typeof(Control).GetMethod(m, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(g, new object[] { e });
-        }
-
-        // Answers the open-file dialog (Mono's FileDialog form) with a file, as a user picks one.
-        static Action<Form> Pick(string file) => f =>
-        {
-            var dlg = f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Select(x => x.GetValue(f)).OfType<FileDialog>().FirstOrDefault();
-            if (dlg == null) { f.Close(); return; }
-            App.Get<ComboBox>(dlg, "fileNameComboBox").Text = file;
-            App.Call(dlg, "OnClickOpenSaveButton", null, EventArgs.Empty);
-        };
-
-        static string ViewerLog => Path.Combine(App.Bin, "Log", "FaxTools.log");
-
         // Drops files on the files grid (the program's drop handler).
         static List<string> Drop(MainForm main, params string[] files) => App.Answering(() =>
         {
             var grid = App.Get<C1FlexGrid>(main, "gd_File");
             App.Call(main, "gd_File_DragDrop", null, new ElevatedDragDropArgs { HWnd = grid.Handle, Files = files });
         });
-
-        // A one-page TIF, a PNG and a two-page PDF, as a user has them.
-        string Image(string name, System.Drawing.Imaging.ImageFormat format)
-        {
-            string p = Path.Combine(_src, name);
-            using (var b = new System.Drawing.Bitmap(400, 300))
-            using (var g = System.Drawing.Graphics.FromImage(b))
-            {
-                g.Clear(System.Drawing.Color.White);
-                g.FillRectangle(System.Drawing.Brushes.Black, 50, 50, 100, 40);
-                b.Save(p, format);
-            }
-            return p;
-        }
 
         string Pdf(string name)
         {
