@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using CloudFax.Quamevel.Framework;
 using CloudFax.Quamevel.Welladex;
+using CloudFax.Quamevel.Welladex.Component;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -111,6 +112,88 @@ namespace CloudFax.Tests
             Assert.False(App.Get<Panel>(main, "panel3").Visible);
             Assert.True(App.Until(() => App.Get<List<RecvInfo>>(main, "_RecentList").Take(3).Select(r => r.FaxNo).OrderBy(x => x)
                 .SequenceEqual(new[] { "031-111-2222", "031-333-4444", "031-999-0002" })));
+        }
+
+        [Fact]
+        public void TypingASubjectSuggestsTheManagedSubjectsAndPickingOneFillsIt()
+        {
+            var main = Main();
+            var box = App.Get<textbox>(main, "txt_box_FaxSubject");
+            var list = App.Get<subjectlist>(main, "pn_SubjectList");
+            Assert.True(App.Until(() => App.Get<string[]>(main, "_FaxSubjectList")?.Length == 4));
+            App.Type(box, "서");
+            Assert.True(list.Visible);
+            Assert.Equal(4, list.lv_Subject.Items.Count);
+            App.Type(box, "계산");
+            Assert.Equal(new[] { "세금계산서 사본" }, list.lv_Subject.Items.Cast<ListViewItem>().Select(i => i.Text));
+            list.lv_Subject.Items[0].Selected = true;
+            App.Call(main, "pn_SubjectList_ItemClick", list, EventArgs.Empty);
+            Assert.Equal("세금계산서 사본", box.text);
+            Assert.False(list.Visible);
+            App.Type(box, "없는제목");
+            Assert.False(list.Visible);
+        }
+
+        // Types into a cell's editor and leaves the editor open, as the suggestions expect.
+        static bookmarklist Suggest(MainForm main, int row, string text)
+        {
+            var rec = App.Get<C1FlexGrid>(main, "gd_Receiver");
+            rec.StartEditing(row, 1);
+            rec.Editor.Text = text;
+            return App.Get<bookmarklist>(main, "pn_BookMarkList");
+        }
+
+        static void Pick(MainForm main, bookmarklist list)
+        {
+            App.Get<C1FlexGrid>(main, "gd_Receiver").FinishEditing();
+            list.lv_BookMark.Items[0].Selected = true;
+            App.Call(main, "pn_BookMarkList_ItemClick", list, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void ReceiversAreCheckedDashedCountedPricedSuggestedAndDeleted()
+        {
+            var main = Main();
+            var rec = App.Get<C1FlexGrid>(main, "gd_Receiver");
+            Drop(main, Pdf("p.pdf"));
+            Assert.True(App.Until(() => App.Get<Label>(main, "lbl_File3").Text == "2"));
+
+            TypeCell(rec, 1, 1, "0311112222");
+            Assert.Equal("031-111-2222", rec.Rows[1]["FaxNo"]);
+            Assert.Contains(TypeCell(rec, 2, 1, "031-111-2222"), s => s.Contains("팩스번호가 중복되었습니다."));
+            Assert.Equal("", rec.Rows[2]["FaxNo"]);
+            Assert.Contains(TypeCell(rec, 2, 1, "12345"), s => s.Contains("팩스번호 형식이 맞지 않습니다."));
+            Assert.Contains(TypeCell(rec, 1, 4, "0101234"), s => s.Contains("휴대전화번호 형식이 맞지 않습니다."));
+            TypeCell(rec, 1, 4, "01012345678");
+            Assert.Equal("010-1234-5678", rec.Rows[1]["MobileNo"]);
+
+            // After login the suggestions come from the recent list; the bookmark tab switches to the bookmarks.
+            Assert.True(App.Until(() => App.Get<List<RecvInfo>>(main, "_RecentList").Count == 2 && App.Get<List<RecvInfo>>(main, "_BookMarkList").Count > 0));
+            var list = Suggest(main, 2, "신과장");
+            Assert.True(list.Visible);
+            Assert.Single(list.lv_BookMark.Items);
+            Pick(main, list);
+            Assert.Equal(new object[] { "032-000-0001", "라마바상사(가상)", "신과장" }, new[] { rec.Rows[2][1], rec.Rows[2][2], rec.Rows[2][3] });
+            Suggest(main, 3, "가나다");
+            App.Call(main, "pn_BookMarkList_BookMarkClick", list, EventArgs.Empty);
+            Assert.True(list.Visible);
+            Pick(main, list);
+            Assert.Equal("02-7000-0001", rec.Rows[3]["FaxNo"]);
+            Assert.Equal("3", App.Get<Label>(main, "lbl_Receiver3").Text);
+            Assert.Equal("180 P", App.Get<Label>(main, "lbl_Point2").Text);   // 3 receivers x 2 pages x 30
+
+            Assert.Contains(Press(main, "btn_Delete_Receiver", "btn_Delete_Receiver_Click"), s => s.Contains("삭제할 수신자정보를 선택해주세요."));
+            rec.Rows[1][0] = true; rec.Rows[3][0] = true;
+            Press(main, "btn_Delete_Receiver", "btn_Delete_Receiver_Click");
+            Assert.Equal(new[] { "032-000-0001" }, Rows(rec, "FaxNo"));
+            Assert.Equal("1", App.Get<Label>(main, "lbl_Receiver3").Text);
+            Assert.Equal("60 P", App.Get<Label>(main, "lbl_Point2").Text);
+
+            // Clear empties the send screen and hides the window.
+            Press(main, "btn_Clear", "btn_Clear_Click");
+            Assert.Empty(Rows(rec, "FaxNo"));
+            Assert.Empty(Rows(App.Get<C1FlexGrid>(main, "gd_File"), "FileName"));
+            Assert.False(main.Visible);
         }
 
         [Fact]
