@@ -20,6 +20,9 @@ if [ "${1:-}" = "test" ]; then
   cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/*.{exe,dll,config} "$TEST_DIR/"
   RUNNER="$TEST_DIR/xunit.console.exe"
   export SystemDrive="$DATA_DIR"; mkdir -p "$DATA_DIR/CloudFax/Temp"
+  # The fax printer queue, as start.sh makes it (adding documents and printing from outside use it).
+  pgrep -x cupsd >/dev/null || cupsd
+  lpstat -p CloudFaxPrinter >/dev/null 2>&1 || bash stubs/printer/install.sh "$DATA_DIR/CloudFax/Temp" >/dev/null 2>&1
   LOG="$(mktemp)"
   set +e
   MONO_IOMAP=all xvfb-run -a mono "$RUNNER" tests/CloudFax.Tests/bin/Debug/net48/CloudFax.Tests.dll -parallel none -noshadow 2>&1 | tee "$LOG"

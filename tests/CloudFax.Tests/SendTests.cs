@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using CloudFax.Quamevel.Framework;
@@ -194,6 +197,42 @@ namespace CloudFax.Tests
             Assert.Empty(Rows(rec, "FaxNo"));
             Assert.Empty(Rows(App.Get<C1FlexGrid>(main, "gd_File"), "FileName"));
             Assert.False(main.Visible);
+        }
+
+        // Adds a document through btn_Add_Doc, answering Mono's open-file dialog as a user does
+        // (types the file's name, clicks Open); other windows that open are closed.
+        static List<string> AddDoc(MainForm main, string file) => App.Answering(
+            () => App.Call(main, "btn_Add_Doc_Click", App.Get<Control>(main, "btn_Add_Doc"), EventArgs.Empty),
+            f =>
+            {
+                if (f.GetType().Name != "DialogForm") { f.Close(); return; }
+                var dialog = App.Get<FileDialog>(f, "owner");
+                App.Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            });
+
+        [Fact]
+        public void AddedImageTifAndPdfBecomeFaxRowsWithTheirPagesAndOtherFilesAreRefused()
+        {
+            var main = Main();
+            var files = App.Get<C1FlexGrid>(main, "gd_File");
+            string png = Path.Combine(_src, "사진.png");
+            using (var b = new Bitmap(400, 300)) { using (var g = Graphics.FromImage(b)) g.Clear(Color.White); b.Save(png, ImageFormat.Png); }
+            string tif = Path.Combine(_src, "fax.tif");
+            File.Copy(Path.Combine(App.Root, "stubs", "server", "fax.tif"), tif, true);
+
+            AddDoc(main, png);
+            AddDoc(main, tif);
+            AddDoc(main, Pdf("two.pdf"));
+            Assert.True(App.Until(() => Rows(files, "FilePages").Length == 3));
+            Assert.Equal(new[] { "사진.TIF", "fax.TIF", "two.TIF" }, Rows(files, "FileName"));
+            Assert.Equal(new[] { "1", "1", "2" }, Rows(files, "FilePages"));
+            Assert.Equal("4", App.Get<Label>(main, "lbl_File3").Text);
+
+            string zip = Path.Combine(_src, "a.zip");
+            File.WriteAllText(zip, "zip");
+            Assert.Contains(AddDoc(main, zip), s => s.StartsWith("frmFileUploadError"));
+            Assert.Equal(3, Rows(files, "FileName").Length);
         }
 
         [Fact]
