@@ -235,6 +235,42 @@ namespace CloudFax.Tests
             Assert.Equal(3, Rows(files, "FileName").Length);
         }
 
+        // Clicks a files-grid cell at x pixels into its image, as a user does: the grid takes the
+        // mouse down (selecting the cell), then the window's click handler runs.
+        static List<string> ClickFile(MainForm main, int row, int col, int x)
+        {
+            var grid = App.Get<C1FlexGrid>(main, "gd_File");
+            var cell = grid.GetCellRect(row, col);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + (cell.Width - grid.GetCellImage(row, col).Width) / 2 + x, cell.Y + cell.Height / 2, 0);
+            return App.Answering(() => { App.Call(grid, "OnMouseDown", e); App.Call(main, "gd_File_MouseClick", grid, e); });
+        }
+
+        [Fact]
+        public void FilesAreReorderedDeletedAndPreviewedOneByOneOrAllTogether()
+        {
+            var main = Main();
+            var files = App.Get<C1FlexGrid>(main, "gd_File");
+            string log = Path.Combine(App.Bin, "Log", "FaxTools.log");
+            File.Delete(log);
+            Drop(main, Pdf("a.pdf"), Pdf("b.pdf"), Pdf("c.pdf"));
+            Assert.True(App.Until(() => Rows(files, "FileName").Length == 3));
+
+            ClickFile(main, 1, 4, 35);   // down
+            Assert.Equal(new[] { "b.TIF", "a.TIF", "c.TIF" }, Rows(files, "FileName"));
+            ClickFile(main, 3, 4, 5);    // up
+            Assert.Equal(new[] { "b.TIF", "c.TIF", "a.TIF" }, Rows(files, "FileName"));
+
+            ClickFile(main, 1, 3, 8);
+            Assert.True(App.Until(() => File.Exists(log) && File.ReadAllText(log).Contains("Temp/b.TIF 0")));
+            Press(main, "btn_Preview_all", "btn_Preview_All_Click");
+            Assert.True(App.Until(() => File.ReadAllText(log).Contains("Temp/NOSEND.TIF 1")));
+            using (var tif = new ClsTIF()) Assert.Equal(6, tif.TIFPageCount(Path.Combine(Temp, "NOSEND.TIF")));
+
+            ClickFile(main, 2, 5, 8);
+            Assert.Equal(new[] { "b.TIF", "a.TIF" }, Rows(files, "FileName"));
+            Assert.Equal("4", App.Get<Label>(main, "lbl_File3").Text);
+        }
+
         [Fact]
         public void CoverGoesFirstWhenTickedAndLeavesWhenUnticked()
         {

@@ -6,6 +6,8 @@ namespace CloudFax.Quamevel.Welladex.Properties
     internal static class Resources
     {
         private static Bitmap Blank => new Bitmap(16, 16);
+        // The order markers are clicked in halves, up in the left 20 px and down in the right 20 px (gd_File_MouseClick).
+        private static Bitmap BlankOrder => new Bitmap(40, 16);
 
         internal static Bitmap bg_AddressLoading => Blank;
         internal static Bitmap bg_CallbackNo2 => Blank;
@@ -127,10 +129,10 @@ namespace CloudFax.Quamevel.Welladex.Properties
         internal static Bitmap img_Mobile => Blank;
         internal static Bitmap img_New => Blank;
         internal static Bitmap img_No => Blank;
-        internal static Bitmap img_Order1 => Blank;
-        internal static Bitmap img_Order2 => Blank;
-        internal static Bitmap img_Order3 => Blank;
-        internal static Bitmap img_Order4 => Blank;
+        internal static Bitmap img_Order1 => BlankOrder;
+        internal static Bitmap img_Order2 => BlankOrder;
+        internal static Bitmap img_Order3 => BlankOrder;
+        internal static Bitmap img_Order4 => BlankOrder;
         internal static Bitmap img_Page => Blank;
         internal static Bitmap img_Question => Blank;
         internal static Bitmap img_QuestionMark => Blank;
