@@ -20,6 +20,7 @@ if [ "${1:-}" = "test" ]; then
   cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/*.{exe,dll,config} "$TEST_DIR/"
   RUNNER="$TEST_DIR/xunit.console.exe"
   export SystemDrive="$DATA_DIR"; mkdir -p "$DATA_DIR/CloudFax/Temp"
+  export LANG=ko_KR.UTF-8   # as start.sh: the Korean Windows date layout the program reads
   # The fax printer queue, as start.sh makes it (adding documents and printing from outside use it).
   pgrep -x cupsd >/dev/null || cupsd
   lpstat -p CloudFaxPrinter >/dev/null 2>&1 || bash stubs/printer/install.sh "$DATA_DIR/CloudFax/Temp" >/dev/null 2>&1

@@ -272,6 +272,41 @@ namespace CloudFax.Tests
         }
 
         [Fact]
+        public void AReservationIsSentForItsTimeWithItsLockAndAPastTimeIsRefused()
+        {
+            var main = Main();
+            TypeCell(App.Get<C1FlexGrid>(main, "gd_Receiver"), 1, 1, "0311112222");
+            Drop(main, Pdf("r.pdf"));
+            Assert.True(App.Until(() => App.Get<Label>(main, "lbl_File3").Text == "2"));
+            App.Type(App.Get<Control>(main, "txt_box_FaxSubject"), "예약");
+            App.Get<RadioButton>(main, "rbtn_ReservationSend").Checked = true;
+            var day = App.Get<DateTimePicker>(main, "dtPicker");
+            var time = App.Get<combobox>(main, "cb_TimePicker");
+            App.Call(time, "pn_Display_Click", null, EventArgs.Empty);
+            time.lv_Items.Items[26].Selected = true;   // 오후 13:00
+            App.Call(time, "lv_Items_ItemActivate", time.lv_Items, EventArgs.Empty);
+
+            day.Value = DateTime.Today.AddDays(-1);
+            Assert.Contains(Press(main, "btn_Send_Fax", "btn_Send_Fax_Click"), s => s.Contains("현재 시간 이후로 예약 가능합니다."));
+            Assert.DoesNotContain(Application.OpenForms.OfType<frmFaxSend>(), f => f.Visible);
+
+            day.Value = DateTime.Today.AddDays(1);
+            App.Get<RadioButton>(main, "rbtn_Lock").Checked = true;
+            Press(main, "btn_Send_Fax", "btn_Send_Fax_Click");
+            Assert.Equal(DateTime.Today.AddDays(1).ToString("yyyyMMdd") + "130000", App.Get<FaxInfo>(main, "_FaxInfo").strSendTime);
+            App.Answering(() => App.Click(Application.OpenForms.OfType<frmFaxSend>().Single(), "btn_Confirm_Click"));
+
+            var sent = Post(main, "/fax/Welladex/GetSendFaxList", new JObject
+            {
+                ["ListCount"] = "10", ["PageNumber"] = "1", ["BeginDate"] = DateTime.Now.ToString("yyyyMM01"), ["EndDate"] = DateTime.Today.AddDays(1).ToString("yyyyMMdd"),
+                ["SortValue"] = "RSDate", ["SortType"] = "1", ["BoxKey"] = "", ["SendStatusType"] = "", ["FaxSendType"] = "", ["MiniKey"] = "", ["ListType"] = "0",
+            })["SendFaxList"].Single(f => (string)f["Subject"] == "예약");
+            Assert.Equal(DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") + " 13:00:00", (string)sent["RSDate"]);
+            Assert.Equal("대기", (string)sent["FaxStatus"]);
+            Assert.Equal("0", (string)sent["FaxImageLock"]);
+        }
+
+        [Fact]
         public void CoverGoesFirstWhenTickedAndLeavesWhenUnticked()
         {
             var main = Main();
