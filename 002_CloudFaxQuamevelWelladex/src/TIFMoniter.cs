@@ -118,10 +118,9 @@ namespace CloudFax.Quamevel.Welladex
                             if (strFileName.IndexOf("NOADD") > -1) continue;
                             else if (strFileName.IndexOf("NOSEND") > -1) continue;
 
+                            // Kept as found: IsExist and the ignore list upper-case it themselves, and
+                            // the file is opened by this path (file names are case-sensitive on Linux).
                             string strPath = string.Format("{0}\\{1}", _strFindPath, strFileName);
-                            // Upper-cased here to match the normalised ignore list and to keep the
-                            // map key stable across passes.
-                            strPath = strPath.ToUpper();
 
                             if (IsExist(strPath) == false)
                             {

@@ -307,6 +307,31 @@ namespace CloudFax.Tests
         }
 
         [Fact]
+        public void RefreshShowsTheServersPointBalance()
+        {
+            var main = Main();
+            var points = App.Get<Label>(main, "lbl_RemainPoint2");
+            points.Text = "0";
+            Press(main, "btn_Refresh_Point", "btn_Refresh_Point_Click");
+            Assert.True(App.Until(() => points.Text == "50,000"));
+        }
+
+        [Fact]
+        public void AScanAndAFilePrintedToTheFaxPrinterAppearOnTheSendScreen()
+        {
+            var main = Main();
+            var files = App.Get<C1FlexGrid>(main, "gd_File");
+            Press(main, "btn_Scan", "btn_Scan_Click");
+            Assert.True(App.Until(() => Rows(files, "FileName").Any(n => n.StartsWith("SCAN_")), 30000));
+
+            string memo = Path.Combine(_src, "memo.txt");
+            File.WriteAllText(memo, "fax memo");
+            using (var lp = System.Diagnostics.Process.Start("lp", "-d " + ClsUtil.ReadAppSetting("PRINTERNAME") + " " + memo)) lp.WaitForExit();
+            Assert.True(App.Until(() => Rows(files, "FileName").Length == 2, 60000));
+            Assert.Equal(new[] { "1", "1" }, Rows(files, "FilePages"));
+        }
+
+        [Fact]
         public void CoverGoesFirstWhenTickedAndLeavesWhenUnticked()
         {
             var main = Main();
