@@ -252,22 +252,22 @@ namespace CloudFax.Tests
             var files = App.Get<C1FlexGrid>(main, "gd_File");
             string log = Path.Combine(App.Bin, "Log", "FaxTools.log");
             File.Delete(log);
-            Drop(main, Pdf("a.pdf"), Pdf("b.pdf"), Pdf("c.pdf"));
+            Drop(main, Pdf("f1.pdf"), Pdf("f2.pdf"), Pdf("f3.pdf"));
             Assert.True(App.Until(() => Rows(files, "FileName").Length == 3));
 
             ClickFile(main, 1, 4, 35);   // down
-            Assert.Equal(new[] { "b.TIF", "a.TIF", "c.TIF" }, Rows(files, "FileName"));
+            Assert.Equal(new[] { "f2.TIF", "f1.TIF", "f3.TIF" }, Rows(files, "FileName"));
             ClickFile(main, 3, 4, 5);    // up
-            Assert.Equal(new[] { "b.TIF", "c.TIF", "a.TIF" }, Rows(files, "FileName"));
+            Assert.Equal(new[] { "f2.TIF", "f3.TIF", "f1.TIF" }, Rows(files, "FileName"));
 
             ClickFile(main, 1, 3, 8);
-            Assert.True(App.Until(() => File.Exists(log) && File.ReadAllText(log).Contains("Temp/b.TIF 0")));
+            Assert.True(App.Until(() => File.Exists(log) && File.ReadAllText(log).Contains("Temp/f2.TIF 0")));
             Press(main, "btn_Preview_all", "btn_Preview_All_Click");
             Assert.True(App.Until(() => File.ReadAllText(log).Contains("Temp/NOSEND.TIF 1")));
             using (var tif = new ClsTIF()) Assert.Equal(6, tif.TIFPageCount(Path.Combine(Temp, "NOSEND.TIF")));
 
             ClickFile(main, 2, 5, 8);
-            Assert.Equal(new[] { "b.TIF", "a.TIF" }, Rows(files, "FileName"));
+            Assert.Equal(new[] { "f2.TIF", "f1.TIF" }, Rows(files, "FileName"));
             Assert.Equal("4", App.Get<Label>(main, "lbl_File3").Text);
         }
 
