@@ -23,6 +23,7 @@ if [ "${1:-}" = "test" ]; then
   export LANG=ko_KR.UTF-8   # as start.sh: the Korean Windows date layout the program reads
   # The fax printer queue, as start.sh makes it (adding documents and printing from outside use it).
   pgrep -x cupsd >/dev/null || cupsd
+  for _ in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
   lpstat -p CloudFaxPrinter >/dev/null 2>&1 || bash stubs/printer/install.sh "$DATA_DIR/CloudFax/Temp" >/dev/null 2>&1
   LOG="$(mktemp)"
   set +e
