@@ -24,7 +24,7 @@ if [ "${1:-}" = "test" ]; then
   # The fax printer queue, as start.sh makes it (adding documents and printing from outside use it).
   pgrep -x cupsd >/dev/null || cupsd
   for _ in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
-  lpstat -p CloudFaxPrinter >/dev/null 2>&1 || bash stubs/printer/install.sh "$DATA_DIR/CloudFax/Temp" >/dev/null 2>&1
+  bash stubs/printer/install.sh "$DATA_DIR/CloudFax/Temp" >/dev/null 2>&1   # (re)points the queue at this data folder
   LOG="$(mktemp)"
   set +e
   MONO_IOMAP=all xvfb-run -a mono "$RUNNER" tests/CloudFax.Tests/bin/Debug/net48/CloudFax.Tests.dll -parallel none -noshadow 2>&1 | tee "$LOG"

@@ -14,7 +14,7 @@ export LANG=ko_KR.UTF-8
 mkdir -p "$SystemDrive/CloudFax/Temp"
 
 pgrep -x cupsd >/dev/null || cupsd
-lpstat -p CloudFaxPrinter >/dev/null 2>&1 || bash "$EXE_DIR/printer/install.sh" "$SystemDrive/CloudFax/Temp" >/dev/null
+bash "$EXE_DIR/printer/install.sh" "$SystemDrive/CloudFax/Temp" >/dev/null 2>&1   # (re)points the queue at this data folder
 
 if ! (exec 3<>/dev/tcp/127.0.0.1/18080) 2>/dev/null; then
   (cd stubs/server && nohup mono bin/Debug/net48/FaxServer.exe 18080 data.json >"$SystemDrive/server.log" 2>&1 &)
