@@ -22,9 +22,12 @@ namespace CloudFax.Tests
         static string Temp => ClsUtil.GetSystemDrive() + ClsUtil.ReadAppSetting("TEMPDIR");
         readonly string _src = Path.Combine(Path.GetTempPath(), "sendtests");
 
+        // Set in the runner that ExitFromTheTrayMenuEndsTheProgram starts; it uses the parent's server.
+        static readonly bool ExitChild = Environment.GetEnvironmentVariable("CLOUDFAX_EXIT_CHILD") == "1";
+
         public SendTests()
         {
-            App.StartServer();
+            if (!ExitChild) App.StartServer();
             File.Delete(Path.Combine(App.Bin, "CloudFax.ini"));
             if (Directory.Exists(Temp)) foreach (var f in Directory.GetFiles(Temp)) File.Delete(f);
             Directory.CreateDirectory(_src);
@@ -363,6 +366,31 @@ namespace CloudFax.Tests
             var login = Application.OpenForms.OfType<frmLogin>().Single();
             Assert.True(login.Visible);
             Assert.True(App.Get<Control>(login, "txt_box_id").Visible);
+        }
+
+        // Exit ends the process (Environment.Exit): the test runs itself in a second runner and
+        // looks at how that one ended.
+        [Fact]
+        public void ExitFromTheTrayMenuEndsTheProgram()
+        {
+            if (ExitChild)
+            {
+                var main = App.Login();
+                App.Answering(() => App.Click(main, "menu_03_Click"), f => App.Click(f, "btn_Confirm_Click"));
+                Console.WriteLine("still running");
+                return;
+            }
+            var psi = new System.Diagnostics.ProcessStartInfo("mono", "xunit.console.exe CloudFax.Tests.dll -noshadow -parallel none -method " + typeof(SendTests).FullName + "." + nameof(ExitFromTheTrayMenuEndsTheProgram))
+            { WorkingDirectory = App.Bin, UseShellExecute = false, RedirectStandardOutput = true };
+            psi.EnvironmentVariables["CLOUDFAX_EXIT_CHILD"] = "1";
+            using (var child = System.Diagnostics.Process.Start(psi))
+            {
+                string output = child.StandardOutput.ReadToEnd();
+                Assert.True(child.WaitForExit(60000));
+                Assert.Equal(0, child.ExitCode);
+                Assert.DoesNotContain("still running", output);
+                Assert.DoesNotContain("Finished:", output);
+            }
         }
 
         [Fact]
