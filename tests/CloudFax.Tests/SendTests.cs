@@ -30,6 +30,7 @@ namespace CloudFax.Tests
             if (!ExitChild) App.StartServer();
             File.Delete(Path.Combine(App.Bin, "CloudFax.ini"));
             if (Directory.Exists(Temp)) foreach (var f in Directory.GetFiles(Temp)) File.Delete(f);
+            if (Directory.Exists(_src)) Directory.Delete(_src, true);
             Directory.CreateDirectory(_src);
         }
         public void Dispose() { App.CloseAll(); App.StopServer(); }
@@ -210,6 +211,16 @@ namespace CloudFax.Tests
             {
                 if (f.GetType().Name != "DialogForm") { f.Close(); return; }
                 var dialog = App.Get<FileDialog>(f, "owner");
+                // Mono's dialog draws thumbnails of the folder's images from a thread that calls into
+                // the window while holding a lock that Open waits for: clicked while it draws, the two
+                // wait for each other. The test stops the drawing and lets it finish first.
+                var thumbnails = App.Get<object>(App.Get<object>(dialog, "mwfFileView"), "thumbCreator");
+                if (thumbnails != null)
+                {
+                    App.Set(thumbnails, "stopped", true);
+                    var gate = App.Get<object>(thumbnails, "lockobject");
+                    App.Until(() => { if (!System.Threading.Monitor.TryEnter(gate)) return false; System.Threading.Monitor.Exit(gate); return true; });
+                }
                 App.Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
                 typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
             });
