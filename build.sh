@@ -21,9 +21,7 @@ if [ "${1:-}" = "test" ]; then
   RUNNER="$TEST_DIR/xunit.console.exe"
   export SystemDrive="$DATA_DIR"; mkdir -p "$DATA_DIR/CloudFax/Temp"
   export LANG=ko_KR.UTF-8   # as start.sh: the Korean Windows date layout the program reads
-  # The fax printer queue, as start.sh makes it (adding documents and printing from outside use it).
-  pgrep -x cupsd >/dev/null || cupsd
-  for _ in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
+  # The CUPS scheduler and the fax printer queue, as start.sh makes them (adding documents and printing from outside use them).
   bash stubs/printer/install.sh "$DATA_DIR/CloudFax/Temp" >/dev/null 2>&1   # (re)points the queue at this data folder
   LOG="$(mktemp)"
   set +e

@@ -13,7 +13,6 @@ export MONO_IOMAP=all
 export LANG=ko_KR.UTF-8
 mkdir -p "$SystemDrive/CloudFax/Temp"
 
-pgrep -x cupsd >/dev/null || cupsd
 bash "$EXE_DIR/printer/install.sh" "$SystemDrive/CloudFax/Temp" >/dev/null 2>&1   # (re)points the queue at this data folder
 
 if ! (exec 3<>/dev/tcp/127.0.0.1/18080) 2>/dev/null; then

@@ -12,4 +12,5 @@ mkdir -p "$dir"
 # Mode 0700 makes CUPS run the backend as root, so it may write anywhere.
 install -m 0700 -o root -g root "$here/cloudfax" /usr/lib/cups/backend/cloudfax
 pgrep -x cupsd >/dev/null || cupsd
+for _ in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done   # until the scheduler answers
 lpadmin -p "$name" -E -v "cloudfax:$(cd "$dir" && pwd)" -P /usr/share/ppd/cupsfilters/Generic-PDF_Printer-PDF.ppd

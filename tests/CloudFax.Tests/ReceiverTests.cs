@@ -141,20 +141,6 @@ namespace CloudFax.Tests
             return Application.OpenForms.OfType<frmFaxSMSSend>().Single();
         }
 
-        static JArray SendBox(MainForm main)
-        {
-            var api = App.Get<object>(main, "_api");
-            string path = "/fax/Welladex/GetSendFaxList";
-            var body = new JObject
-            {
-                ["ListCount"] = "10", ["PageNumber"] = "1", ["BeginDate"] = DateTime.Now.ToString("yyyyMM01"), ["EndDate"] = DateTime.Now.ToString("yyyyMMdd"),
-                ["SortValue"] = "RSDate", ["SortType"] = "1", ["BoxKey"] = "", ["SendStatusType"] = "", ["FaxSendType"] = "", ["MiniKey"] = "", ["ListType"] = "0",
-            };
-            var args = new object[] { main._strWEBIP + path, path, body, null };
-            var res = (string)api.GetType().GetMethod("PostRequest", new[] { typeof(string), typeof(string), typeof(JObject), typeof(string).MakeByRefType() }).Invoke(api, args);
-            return (JArray)JObject.Parse(res)["resultData"]["SendFaxList"];
-        }
-
         [Fact]
         public void FaxSmsSendShowsCallbackNumbersAndPriceAndSendsTheFaxWithItsText()
         {
@@ -170,7 +156,7 @@ namespace CloudFax.Tests
             App.Get<RichTextBox>(sms, "rtxt_box").Text = "팩스 보냈습니다.";
             App.Answering(() => App.Click(sms, "btn_Confirm_Click"));
 
-            var sent = SendBox(main).Where(f => (string)f["SendMsg"] == "팩스 보냈습니다.").Single();
+            var sent = App.SendBox(main, DateTime.Today).Where(f => (string)f["SendMsg"] == "팩스 보냈습니다.").Single();
             Assert.Equal("0299990001", (string)sent["SendFaxNumber"]);
             Assert.Equal("01099990001", (string)sent["MobileNo"]);
             Assert.Equal("01000000001", (string)sent["CallbackNo"]);

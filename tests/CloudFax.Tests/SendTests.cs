@@ -71,15 +71,6 @@ namespace CloudFax.Tests
             return p;
         }
 
-        static JToken Post(MainForm main, string path, JObject body)
-        {
-            var api = App.Get<object>(main, "_api");
-            var args = new object[] { main._strWEBIP + path, path, body, null };
-            var res = (string)api.GetType().GetMethod("PostRequest", new[] { typeof(string), typeof(string), typeof(JObject), typeof(string).MakeByRefType() }).Invoke(api, args);
-            Assert.Equal("200", args[3]);
-            return JObject.Parse(res)["resultData"];
-        }
-
         static string[] Rows(C1FlexGrid g, string col) =>
             Enumerable.Range(1, g.Rows.Count - 1).Select(i => g.Rows[i][col]?.ToString() ?? "").Where(s => s != "").ToArray();
 
@@ -100,11 +91,7 @@ namespace CloudFax.Tests
             Assert.Equal("031-111-2222 외 2건", App.Get<Label>(confirm, "lbl_FaxNo").Text);
             App.Answering(() => App.Click(confirm, "btn_Confirm_Click"));
 
-            var sent = Post(main, "/fax/Welladex/GetSendFaxList", new JObject
-            {
-                ["ListCount"] = "10", ["PageNumber"] = "1", ["BeginDate"] = DateTime.Now.ToString("yyyyMM01"), ["EndDate"] = DateTime.Now.ToString("yyyyMMdd"),
-                ["SortValue"] = "RSDate", ["SortType"] = "1", ["BoxKey"] = "", ["SendStatusType"] = "", ["FaxSendType"] = "", ["MiniKey"] = "", ["ListType"] = "0",
-            })["SendFaxList"].Where(f => (string)f["Subject"] == "발주서").ToList();
+            var sent = App.SendBox(main, DateTime.Today).Where(f => (string)f["Subject"] == "발주서").ToList();
             Assert.Equal(new[] { "0311112222", "0313334444", "0319990002" }, sent.Select(f => (string)f["SendFaxNumber"]).OrderBy(x => x));
             Assert.All(sent, f => Assert.Equal(2, (int)f["Pages"]));
             Assert.True(App.Until(() => App.Get<Label>(main, "lbl_RemainPoint2").Text != "50,000"));
@@ -310,11 +297,7 @@ namespace CloudFax.Tests
             Assert.Equal(DateTime.Today.AddDays(1).ToString("yyyyMMdd") + "130000", App.Get<FaxInfo>(main, "_FaxInfo").strSendTime);
             App.Answering(() => App.Click(Application.OpenForms.OfType<frmFaxSend>().Single(), "btn_Confirm_Click"));
 
-            var sent = Post(main, "/fax/Welladex/GetSendFaxList", new JObject
-            {
-                ["ListCount"] = "10", ["PageNumber"] = "1", ["BeginDate"] = DateTime.Now.ToString("yyyyMM01"), ["EndDate"] = DateTime.Today.AddDays(1).ToString("yyyyMMdd"),
-                ["SortValue"] = "RSDate", ["SortType"] = "1", ["BoxKey"] = "", ["SendStatusType"] = "", ["FaxSendType"] = "", ["MiniKey"] = "", ["ListType"] = "0",
-            })["SendFaxList"].Single(f => (string)f["Subject"] == "예약");
+            var sent = App.SendBox(main, DateTime.Today.AddDays(1)).Single(f => (string)f["Subject"] == "예약");
             Assert.Equal(DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") + " 13:00:00", (string)sent["RSDate"]);
             Assert.Equal("대기", (string)sent["FaxStatus"]);
             Assert.Equal("0", (string)sent["FaxImageLock"]);
