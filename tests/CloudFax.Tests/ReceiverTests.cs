@@ -77,8 +77,20 @@ namespace CloudFax.Tests
                 App.Click(r, "btn_Address_Click");
                 Assert.Equal(new[] { "최가상", "정샘플", "한예시", "오더미", "윤테스트" }, Column(book, "UserName"));
                 var search = App.Get<textbox>(r, "txt_box_Search");
-                App.Type(search, "정샘");
                 var suggest = App.Get<addresslist>(r, "pn_AddressList");
+                // Typed one key at a time (the list takes its column widths from the keystroke before), "99"
+                // suggests every contact: the list draws them and then stays idle. An endless repaint is cut
+                // short by hiding the list, so that the test fails instead of hanging.
+                int draws = 0;
+                suggest.lv_Address.DrawSubItem += (s, e) => { if (++draws > 500) suggest.Visible = false; };
+                App.Type(search, "9");
+                App.Type(search, "99");
+                App.Pump(500);
+                Assert.True(suggest.Visible && draws > 0);
+                draws = 0;
+                App.Pump(500);
+                Assert.Equal(0, draws);
+                App.Type(search, "정샘");
                 Assert.True(suggest.Visible);
                 Assert.Equal("정샘플", suggest.lv_Address.Items.Cast<ListViewItem>().Single().Text);
                 App.Type(search, "정샘플");

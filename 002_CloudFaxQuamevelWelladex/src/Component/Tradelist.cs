@@ -163,11 +163,13 @@ namespace CloudFax.Quamevel.Welladex.Component
                 // MultiSelect is off, so at most one row gets the highlight colour.
                 if (lv_Trade.SelectedIndices.Contains(e.ItemIndex))
                 {
-                    e.SubItem.BackColor = Color.FromArgb(232, 244, 255);
+                    if (e.SubItem.BackColor != Color.FromArgb(232, 244, 255))   // Mono repaints the list on every set
+                        e.SubItem.BackColor = Color.FromArgb(232, 244, 255);
                 }
                 else
                 {
-                    e.SubItem.BackColor = Color.White;
+                    if (e.SubItem.BackColor != Color.White)   // Mono repaints the list on every set
+                        e.SubItem.BackColor = Color.White;
                 }
 
                 Font font = lv_Trade.Font;

@@ -137,12 +137,14 @@ namespace CloudFax.Quamevel.Welladex.Component
                 if (this.lv_Address.SelectedIndices.Contains(e.ItemIndex))
                 {
                     //   색상지정
-                    e.SubItem.BackColor = Color.FromArgb(232, 244, 255);
+                    if (e.SubItem.BackColor != Color.FromArgb(232, 244, 255))   // Mono repaints the list on every set
+                        e.SubItem.BackColor = Color.FromArgb(232, 244, 255);
                 }
                 else
                 {
                     //   색상지정
-                    e.SubItem.BackColor = Color.White;
+                    if (e.SubItem.BackColor != Color.White)   // Mono repaints the list on every set
+                        e.SubItem.BackColor = Color.White;
                 }
 
                 //   폰트지정

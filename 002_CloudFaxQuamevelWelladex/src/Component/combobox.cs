@@ -489,11 +489,13 @@ namespace CloudFax.Quamevel.Welladex.Component
                 // default background and text are drawn.
                 if (this.lv_Items.SelectedIndices.Contains(e.ItemIndex))
                 {
-                    e.SubItem.BackColor = Color.FromArgb(232, 244, 255);
+                    if (e.SubItem.BackColor != Color.FromArgb(232, 244, 255))   // Mono repaints the list on every set
+                        e.SubItem.BackColor = Color.FromArgb(232, 244, 255);
                 }
                 else
                 {
-                    e.SubItem.BackColor = Color.White;
+                    if (e.SubItem.BackColor != Color.White)   // Mono repaints the list on every set
+                        e.SubItem.BackColor = Color.White;
                 }
 
                 e.DrawBackground();
