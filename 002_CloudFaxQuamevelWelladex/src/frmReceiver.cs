@@ -688,7 +688,7 @@ namespace CloudFax.Quamevel.Welladex
                 int nRow = 1;
                 if (this._intType == 1)
                 {
-                    if (!this.txt_box_Search.text.Equals("연락처를 입력하세요."))
+                    if (!this.txt_box_Search.text.Equals("연락처를 입력해주세요."))
                     {
                         strSearchText = this.txt_box_Search.text;
                     }
@@ -713,7 +713,7 @@ namespace CloudFax.Quamevel.Welladex
                 }
                 else if (this._intType == 2)
                 {
-                    if (!this.txt_box_Search.text.Equals("연락처를 입력하세요."))
+                    if (!this.txt_box_Search.text.Equals("거래처를 입력해주세요."))
                     {
                         strSearchText = this.txt_box_Search.text;
                     }

@@ -8,8 +8,8 @@ using CloudFax.Quamevel.Framework;
 namespace CloudFax.Quamevel.Welladex
 {
     /// <summary>
-    /// 한 줄 입력 상자. Text set through "text" is a grey guide text; "text" reads "" while the
-    /// guide is shown, and the guide is cleared when the box gets focus.
+    /// 한 줄 입력 상자. Text set through "text" is a grey guide text, cleared when the box gets
+    /// focus; "text" reads what the box holds, the guide included.
     /// </summary>
     public class textbox : UserControl
     {
@@ -21,11 +21,11 @@ namespace CloudFax.Quamevel.Welladex
         }
 
         /// <summary>
-        /// 입력 값 (안내 문구 표시 중이면 "")
+        /// 입력 값 (안내 문구 포함)
         /// </summary>
         public string text
         {
-            get { return this.textBox1.ForeColor == Color.Gray ? "" : this.textBox1.Text; }
+            get { return this.textBox1.Text; }
             set
             {
                 this.textBox1.ForeColor = Color.Gray;

@@ -214,9 +214,7 @@ namespace CloudFax.Tests
             App.Get<DateTimePicker>(box, "dt_BeginDate").Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
             App.Get<TextBox>(box, "txt_box_ComName").Text = "가나다";
             App.Get<ComboBox>(box, "cb_FaxBox").SelectedItem = "받은팩스함";
-            // btn_Search_Detail_Click runs only while the keyword box holds a word (txt_box_Search.text).
-            App.Type(search, "상세");
-            Click(box, "btn_Search_Detail_Click", App.Get<PictureBox>(box, "btn_Search_Detail"));
+            Assert.Empty(App.Answering(() => Click(box, "btn_Search_Detail_Click", App.Get<PictureBox>(box, "btn_Search_Detail"))));
             Assert.Equal(new[] { "R0001", "R0005", "R0009" }, Keys(box).OrderBy(k => k));
 
             // A fax in the trash is found only with the trash included.
@@ -226,7 +224,6 @@ namespace CloudFax.Tests
                 App.Get<DateTimePicker>(box, "dt_BeginDate").Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                 App.Get<TextBox>(box, "txt_box_FaxNo").Text = "070-000-0000";
                 App.Get<CheckBox>(box, "chk_IsDelete").Checked = withTrash;
-                App.Type(search, "상세");
                 Click(box, "btn_Search_Detail_Click", App.Get<PictureBox>(box, "btn_Search_Detail"));
                 Assert.Equal(withTrash ? new[] { "R0013" } : new string[0], Keys(box));
             }
