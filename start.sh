@@ -12,6 +12,7 @@ export MONO_IOMAP=all
 # The program reads dates in the Korean Windows layout (yyyy-MM-dd, the reservation time in MainForm.6.cs).
 export LANG=ko_KR.UTF-8
 mkdir -p "$SystemDrive/CloudFax/Temp"
+cp stubs/tools/bin/Debug/net48/FaxTools.exe "$SystemDrive/FaxUpdater.exe"   # the updater stand-in, as build.sh places it
 
 bash "$EXE_DIR/printer/install.sh" "$SystemDrive/CloudFax/Temp" >/dev/null 2>&1   # (re)points the queue at this data folder
 

@@ -126,6 +126,11 @@ namespace CloudFax.Quamevel.Welladex
         private int _intAuthTime = 180;
         private string _strSmartAUse = string.Empty;
         /// <summary>
+        /// Load가 실행되었는지 (Mono runs Load again when the handle is recreated inside it, as the
+        /// SMARTACS login's ShowInTaskbar does; Windows runs it once)
+        /// </summary>
+        private bool _blnLoaded = false;
+        /// <summary>
         /// 기본 생성자
         /// </summary>
         public frmLogin()
@@ -730,6 +735,8 @@ namespace CloudFax.Quamevel.Welladex
 
         private void frmLogin_Load(object sender, EventArgs e)
         {
+            if (_blnLoaded) return;
+            _blnLoaded = true;
             string strID = string.Empty;
             string strUrl = string.Empty;
             string strParamData = string.Empty;

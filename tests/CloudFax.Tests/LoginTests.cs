@@ -14,7 +14,8 @@ namespace CloudFax.Tests
     public class LoginTests : IDisposable
     {
         public LoginTests() { App.StartServer(); File.Delete(Path.Combine(App.Bin, "CloudFax.ini")); }
-        public void Dispose() { App.CloseAll(); App.StopServer(); }
+        // The INI goes too: a SMARTACS login type left in it would start the next test's login window with that login.
+        public void Dispose() { App.CloseAll(); App.StopServer(); File.Delete(Path.Combine(App.Bin, "CloudFax.ini")); }
 
         frmLogin Open(string autoSave = "0", string userId = "")
         {
@@ -128,7 +129,7 @@ namespace CloudFax.Tests
             var login = new frmLogin("0", "0", ClsUtil.ReadAppSetting("WEBIP"), args);
             login.Show();
             Assert.True(App.Until(() => Application.OpenForms.OfType<MainForm>().Any(f => f.Visible)));
-            var main = Application.OpenForms.OfType<MainForm>().First();
+            var main = Assert.Single(Application.OpenForms.OfType<MainForm>());
             var grid = App.Get<C1.Win.C1FlexGrid.C1FlexGrid>(main, "gd_Receiver");
             Assert.True(App.Until(() => Enumerable.Range(1, grid.Rows.Count - 1).Any(r => Convert.ToString(grid.Rows[r][1]).Replace("-", "") == "0311112222")));
         }
