@@ -126,11 +126,6 @@ namespace CloudFax.Quamevel.Welladex
         private int _intAuthTime = 180;
         private string _strSmartAUse = string.Empty;
         /// <summary>
-        /// Load가 실행되었는지 (Mono runs Load again when the handle is recreated inside it, as the
-        /// SMARTACS login's ShowInTaskbar does; Windows runs it once)
-        /// </summary>
-        private bool _blnLoaded = false;
-        /// <summary>
         /// 기본 생성자
         /// </summary>
         public frmLogin()
@@ -180,6 +175,8 @@ namespace CloudFax.Quamevel.Welladex
         public frmLogin(string strAutoIDSave, string strMDMSEL, string strWEBIP, string[] args)
         {
             InitializeComponent();
+            // Set before the handle exists: changed in Load, it recreates the handle, and Mono then runs Load again.
+            this.ShowInTaskbar = false;
             //스마트매니저로부터 연동
             _strAutoIDSave = strAutoIDSave;            
             _strMDMSEL = strMDMSEL;           
@@ -735,8 +732,6 @@ namespace CloudFax.Quamevel.Welladex
 
         private void frmLogin_Load(object sender, EventArgs e)
         {
-            if (_blnLoaded) return;
-            _blnLoaded = true;
             string strID = string.Empty;
             string strUrl = string.Empty;
             string strParamData = string.Empty;
@@ -808,9 +803,10 @@ namespace CloudFax.Quamevel.Welladex
                         if (objResponse["resultCode"].ToString().Equals("200"))
                         {
                             // ShowInTaskbar is cleared before hiding, so the hidden login form has
-                            // no taskbar entry while MainForm runs.
+                            // no taskbar entry while MainForm runs. The form is hidden once Load is
+                            // over: Mono shows a form after its Load, whatever Load did.
                             this.ShowInTaskbar = false;
-                            this.Hide();
+                            this.BeginInvoke(new Action(this.Hide));
                             MainForm objMainForm = new MainForm(this, _strWEBIP, _strAccessToken, _strUserID, _strCNO, _strDeviceToken, _strHashKey, _strMDMSEL);
                             objMainForm.Show();
                         }
