@@ -1644,16 +1644,17 @@ namespace CloudFax.Quamevel.Welladex
             }
         }
         /// <summary>
-        /// Both suggestion lists sit at the far right in the designer. This moves them to (47,
-        /// 134), just under the search box at (47, 111) and over the grids.
+        /// Both suggestion lists sit at the far right in the designer. This moves them just under
+        /// the search box and over the grids: (47, 134) for the box at (47, 111), lower where the
+        /// form's font scaling (Mono) has moved the box down.
         /// </summary>
         public void SmartCompleteInit()
         {
             try
             {
-                this.pn_AddressList.Location = new Point(0x2f, 0x86);
+                this.pn_AddressList.Location = new Point(0x2f, this.txt_box_Search.Bottom - 3);
                 this.pn_AddressList.BringToFront();
-                this.pn_TradeList.Location = new Point(0x2f, 0x86);
+                this.pn_TradeList.Location = new Point(0x2f, this.txt_box_Search.Bottom - 3);
                 this.pn_TradeList.BringToFront();
             }
             catch (Exception exception)

@@ -87,6 +87,7 @@ namespace CloudFax.Tests
                 App.Type(search, "99");
                 App.Pump(500);
                 Assert.True(suggest.Visible && draws > 0);
+                Assert.True(suggest.Top >= search.Bottom - 3);     // under the search box, not behind it
                 draws = 0;
                 App.Pump(500);
                 Assert.Equal(0, draws);
