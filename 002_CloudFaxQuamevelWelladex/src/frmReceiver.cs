@@ -1667,7 +1667,8 @@ namespace CloudFax.Quamevel.Welladex
         }
         /// <summary>
         /// Same reset as BookMarkGridInit. Partner rows are 32 pixels high (0x20), the header is
-        /// 26, and the grid is placed at (34, 146).
+        /// 26, and the grid is placed at x 34, level with the header panel that covers its header
+        /// row: y 146, lower where the form's font scaling (Mono) has moved the panel down.
         /// </summary>
         public void TradeGridInit()
         {
@@ -1683,7 +1684,7 @@ namespace CloudFax.Quamevel.Welladex
                 this.gd_Trade.Rows.Count = 2;
                 this.gd_Trade.Rows.DefaultSize = 0x20;
                 this.gd_Trade.Rows[0].Height = 0x1a;
-                this.gd_Trade.Location = new Point(0x22, 0x92);
+                this.gd_Trade.Location = new Point(0x22, this.pn_Trade_Header.Top);
                 this.TradeGridResizing(num, num2);
             }
             catch (Exception exception)

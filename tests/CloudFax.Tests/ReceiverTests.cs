@@ -103,6 +103,7 @@ namespace CloudFax.Tests
 
                 App.Click(r, "btn_Trade_Click");
                 Assert.Equal(new[] { "사아자유통(가상)", "가나다물산(가상)", "라마바상사(가상)" }, Column(trade, "ComName"));
+                Assert.Equal(App.Get<Panel>(r, "pn_Trade_Header").Top, trade.Top);   // the panel covers the header row, not row 1
                 ClickCell(trade, 2, 0);       // ticking a partner shows its detail
                 var detail = App.Get<trademiniInfolist>(r, "pn_Trade_Detail");
                 Assert.Equal(new[] { "02-7000-0001", "02-7000-0009" }, detail._lstTradeFaxNoList.Select(x => x.FaxNo));
