@@ -200,10 +200,10 @@ namespace CloudFax.Quamevel.Welladex
                                 pn_BookMarkList.pn_Bottom.Location = new Point(pn_BookMarkList.pn_Bottom.Location.X, 130);
                             }
 
-                            // The header text and rows are set before the column widths and the
-                            // location.
+                            // The header text is set first and the location last. The column
+                            // widths come before the rows: the list adds its columns, at the widths
+                            // set then, when it is filled.
                             pn_BookMarkList.Search = stbTreeMessage.ToString();
-                            pn_BookMarkList.BookMark = tmparr;
                             // Each column gets a quarter of the leftover width, with integer
                             // division. The first three take off 6 and the mobile column takes off
                             // 3. For example, leftover 162 gives 40 per column, so fax is 190 + 40
@@ -212,6 +212,7 @@ namespace CloudFax.Quamevel.Welladex
                             pn_BookMarkList.ComNameColumnWidth = intComNameColumnWidth + intCompleteWidth / 4 - 6; // 상호 넓이 : 상호명 헤더 넓이 + 콤플리트 넓이/4
                             pn_BookMarkList.UserNameColumnWidth = intUserNameColumnWidth + intCompleteWidth / 4 - 6;   // 담당자 넓이 : 담당자 헤더 넓이 + 콤플리트 넓이/4
                             pn_BookMarkList.MobileNoColumnWidth = intMobileNoColumnWidth + intCompleteWidth / 4 - 3;   // 휴대폰 넓이 : 휴대폰 헤더 넓이 + 콤플리트 넓이/4
+                            pn_BookMarkList.BookMark = tmparr;
 
                             // X is fixed at 201. Y follows the edited cell's top plus a fixed 187
                             // (143 + 44), so the panel opens below the row being typed. For
@@ -323,11 +324,11 @@ namespace CloudFax.Quamevel.Welladex
                             }
 
                             pn_BookMarkList.Search = stbTreeMessage.ToString();
-                            pn_BookMarkList.BookMark = tmparr1;
                             pn_BookMarkList.FaxNoColumnWidth = intFaxNoColumnWidth + intCompleteWidth / 4 - 6;  // Fax No 넓이 : 팩스번호 헤더 넓이 + 콤플리트 넓이/4
                             pn_BookMarkList.ComNameColumnWidth = intComNameColumnWidth + intCompleteWidth / 4 - 6; // 상호 넓이 : 상호명 헤더 넓이 + 콤플리트 넓이/4
                             pn_BookMarkList.UserNameColumnWidth = intUserNameColumnWidth + intCompleteWidth / 4 - 6;   // 담당자 넓이 : 담당자 헤더 넓이 + 콤플리트 넓이/4
                             pn_BookMarkList.MobileNoColumnWidth = intMobileNoColumnWidth + intCompleteWidth / 4 - 3;   // 휴대폰 넓이 : 휴대폰 헤더 넓이 + 콤플리트 넓이/4
+                            pn_BookMarkList.BookMark = tmparr1;
 
                             Point pnPoint = new Point(201, 143 + cellrect.Location.Y + 44);
 

@@ -3931,9 +3931,9 @@ namespace CloudFax.Quamevel.Welladex
                                 this.pn_AddressList.lv_Address.Height = 0x62;
                                 this.pn_AddressList.Height = 100;
                             }
-                            this.pn_AddressList.Address = search_address;
                             this.pn_AddressList.UserNameColumnWidth = this.txt_box_Search.Width - 150;
                             this.pn_AddressList.FaxNoColumnWidth = 130;
+                            this.pn_AddressList.Address = search_address;
                             this.pn_AddressList.Visible = true;
                         }
                         else
@@ -3984,9 +3984,9 @@ namespace CloudFax.Quamevel.Welladex
                                 this.pn_TradeList.lv_Trade.Height = 0x62;
                                 this.pn_TradeList.Height = 100;
                             }
-                            this.pn_TradeList.Trade = search_address;
                             this.pn_TradeList.UserNameColumnWidth = 130;
                             this.pn_TradeList.ComNameColumnWidth = this.txt_box_Search.Width - 150;
+                            this.pn_TradeList.Trade = search_address;
                             this.pn_TradeList.Visible = true;
                         }
                         else

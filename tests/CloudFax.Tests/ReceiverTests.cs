@@ -78,12 +78,13 @@ namespace CloudFax.Tests
                 Assert.Equal(new[] { "최가상", "정샘플", "한예시", "오더미", "윤테스트" }, Column(book, "UserName"));
                 var search = App.Get<textbox>(r, "txt_box_Search");
                 var suggest = App.Get<addresslist>(r, "pn_AddressList");
-                // Typed one key at a time (the list takes its column widths from the keystroke before), "99"
-                // suggests every contact: the list draws them and then stays idle. An endless repaint is cut
-                // short by hiding the list, so that the test fails instead of hanging.
+                // The first list after the window opens already has its column widths. "99" suggests every
+                // contact: the list draws them and then stays idle. An endless repaint is cut short by hiding
+                // the list, so that the test fails instead of hanging.
                 int draws = 0;
                 suggest.lv_Address.DrawSubItem += (s, e) => { if (++draws > 500) suggest.Visible = false; };
                 App.Type(search, "9");
+                Assert.All(suggest.lv_Address.Columns.Cast<ColumnHeader>(), c => Assert.True(c.Width > 0));
                 App.Type(search, "99");
                 App.Pump(500);
                 Assert.True(suggest.Visible && draws > 0);

@@ -165,6 +165,7 @@ namespace CloudFax.Tests
             Assert.True(App.Until(() => App.Get<List<RecvInfo>>(main, "_RecentList").Count == 2 && App.Get<List<RecvInfo>>(main, "_BookMarkList").Count > 0));
             var list = Suggest(main, 2, "신과장");
             Assert.True(list.Visible);
+            Assert.All(list.lv_BookMark.Columns.Cast<ColumnHeader>(), c => Assert.True(c.Width > 0));   // the first list has its widths
             Assert.Single(list.lv_BookMark.Items);
             Pick(main, list);
             Assert.Equal(new object[] { "032-000-0001", "라마바상사(가상)", "신과장" }, new[] { rec.Rows[2][1], rec.Rows[2][2], rec.Rows[2][3] });
