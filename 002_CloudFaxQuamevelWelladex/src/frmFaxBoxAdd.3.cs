@@ -287,35 +287,38 @@ namespace CloudFax.Quamevel.Welladex {
                 // _FaxList between the request and this loop shifts every thumbnail.
                 strResultIMGDatas = strResultData.Trim('[').Trim(']').Split(',');
 
-                for (int intIdx = 0; intIdx < strResultIMGDatas.Length; intIdx++) {
-                    if (_FaxList.Count > 0) {
-                        if (((faxitem)_FaxList[intIdx]).Read.Equals("0")) {
-                            ((faxitem)_FaxList[intIdx]).pb_FaxNew.Image = Resources.img_New;
-                        } else {
-                            ((faxitem)_FaxList[intIdx]).pb_FaxNew.Image = null;
-                            ((faxitem)_FaxList[intIdx]).pb_FaxNew.Visible = false;
-                        }
+                // This method runs on a worker thread, so the cards' controls are set on the UI thread.
+                this.Invoke(new Action(delegate() {
+                    for (int intIdx = 0; intIdx < strResultIMGDatas.Length; intIdx++) {
+                        if (_FaxList.Count > 0) {
+                            if (((faxitem)_FaxList[intIdx]).Read.Equals("0")) {
+                                ((faxitem)_FaxList[intIdx]).pb_FaxNew.Image = Resources.img_New;
+                            } else {
+                                ((faxitem)_FaxList[intIdx]).pb_FaxNew.Image = null;
+                                ((faxitem)_FaxList[intIdx]).pb_FaxNew.Visible = false;
+                            }
 
-                        // The server returns an entry for every fax, but only owners get theirs
-                        // decoded and displayed.
-                        if (((faxitem)_FaxList[intIdx]).IsOwner) {
-                            strResultIMGDatas[intIdx] = strResultIMGDatas[intIdx].Trim('\"');
-                            arrThumnailImage = Convert.FromBase64String(strResultIMGDatas[intIdx]);
+                            // The server returns an entry for every fax, but only owners get theirs
+                            // decoded and displayed.
+                            if (((faxitem)_FaxList[intIdx]).IsOwner) {
+                                strResultIMGDatas[intIdx] = strResultIMGDatas[intIdx].Trim('\"');
+                                arrThumnailImage = Convert.FromBase64String(strResultIMGDatas[intIdx]);
 
-                            // The decoded image is scaled to 131x203 for the card, while the raw
-                            // bytes are kept on the item in their original size.
-                            Bitmap resizeImage = new Bitmap((Bitmap)TypeDescriptor.GetConverter(typeof(Bitmap)).ConvertFrom(arrThumnailImage), 131, 203);
+                                // The decoded image is scaled to 131x203 for the card, while the raw
+                                // bytes are kept on the item in their original size.
+                                Bitmap resizeImage = new Bitmap((Bitmap)TypeDescriptor.GetConverter(typeof(Bitmap)).ConvertFrom(arrThumnailImage), 131, 203);
 
-                            ((faxitem)_FaxList[intIdx]).Image = arrThumnailImage;
-                            ((faxitem)_FaxList[intIdx]).faximage.Image = resizeImage;
-                        } else {
-                            // Faxes the user does not own get the lock picture in place of their
-                            // thumbnail, so locked content is never shown to non-owners.
-                            Bitmap resizeImage = new Bitmap(Resources.img_FaxLock, 131, 203);
-                            ((faxitem)_FaxList[intIdx]).faximage.Image = resizeImage;
+                                ((faxitem)_FaxList[intIdx]).Image = arrThumnailImage;
+                                ((faxitem)_FaxList[intIdx]).faximage.Image = resizeImage;
+                            } else {
+                                // Faxes the user does not own get the lock picture in place of their
+                                // thumbnail, so locked content is never shown to non-owners.
+                                Bitmap resizeImage = new Bitmap(Resources.img_FaxLock, 131, 203);
+                                ((faxitem)_FaxList[intIdx]).faximage.Image = resizeImage;
+                            }
                         }
                     }
-                }
+                }));
             } catch (Exception e) {
                 using (var CFError = new ClsError()) {
                     CFError.ErrorLogFileSave(e);
@@ -662,7 +665,11 @@ namespace CloudFax.Quamevel.Welladex {
 
         public void HideLoading() {
             try {
-                this.pbFaxBoxAddLoading.Visible = false;
+                if (this.InvokeRequired) {
+                    this.Invoke(new Action(HideLoading));
+                } else {
+                    this.pbFaxBoxAddLoading.Visible = false;
+                }
             } catch (Exception e) {
                 using (var CFError = new ClsError()) {
                     CFError.ErrorLogFileSave(e);
