@@ -18,6 +18,11 @@ if [ "${1:-}" = "test" ]; then
   # with the stand-ins placed beside it, as beside the exe.
   bash stubs/place.sh "$TEST_DIR" "$DATA_DIR" >/dev/null
   cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/*.{exe,dll,config} "$TEST_DIR/"
+  # The tests run in the runner's own domain (-noappdomain), as the program runs in its default one,
+  # so the runner reads the tests' settings (the program's App.config) as its own. Unloading a test
+  # domain at the end, Mono aborts its threads, and that now and then crashed the runner after the
+  # last test (SIGSEGV unwinding an exiting thread on arm64) or hung it (the timer thread's abort).
+  cp "$TEST_DIR/CloudFax.Tests.dll.config" "$TEST_DIR/xunit.console.exe.config"
   RUNNER="$TEST_DIR/xunit.console.exe"
   export SystemDrive="$DATA_DIR"; mkdir -p "$DATA_DIR/CloudFax/Temp"
   export LANG=ko_KR.UTF-8   # as start.sh: the Korean Windows date layout the program reads
@@ -25,7 +30,7 @@ if [ "${1:-}" = "test" ]; then
   bash stubs/printer/install.sh "$DATA_DIR/CloudFax/Temp" >/dev/null 2>&1   # (re)points the queue at this data folder
   LOG="$(mktemp)"
   set +e
-  MONO_IOMAP=all xvfb-run -a mono "$RUNNER" tests/CloudFax.Tests/bin/Debug/net48/CloudFax.Tests.dll -parallel none -noshadow 2>&1 | tee "$LOG"
+  MONO_IOMAP=all xvfb-run -a mono "$RUNNER" tests/CloudFax.Tests/bin/Debug/net48/CloudFax.Tests.dll -parallel none -noshadow -noappdomain 2>&1 | tee "$LOG"
   STATUS=${PIPESTATUS[0]}
   set -e
   TOTAL=$(grep -oP 'Total: \K[0-9]+' "$LOG" | tail -1); FAILED=$(grep -oP 'Failed: \K[0-9]+' "$LOG" | tail -1)
