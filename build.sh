@@ -26,6 +26,9 @@ if [ "${1:-}" = "test" ]; then
   RUNNER="$TEST_DIR/xunit.console.exe"
   export SystemDrive="$DATA_DIR"; mkdir -p "$DATA_DIR/CloudFax/Temp"
   export LANG=ko_KR.UTF-8   # as start.sh: the Korean Windows date layout the program reads
+  # Mono's file dialog opens in the folder saved in $HOME/.mono/mwf_config; a folder an earlier run saved and
+  # that is gone now (a deleted clone) sends it to a missing ~/Desktop with a notice. Each run gets a new home.
+  export HOME="$DATA_DIR/test-home"; rm -rf "$HOME"; mkdir -p "$HOME"
   # The CUPS scheduler and the fax printer queue, as start.sh makes them (adding documents and printing from outside use them).
   bash stubs/printer/install.sh "$DATA_DIR/CloudFax/Temp" >/dev/null 2>&1   # (re)points the queue at this data folder
   LOG="$(mktemp)"
