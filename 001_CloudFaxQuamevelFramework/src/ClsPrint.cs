@@ -309,10 +309,10 @@ namespace CloudFax.Quamevel.Framework
                     {
                         reg.BaseRegistryKey = Microsoft.Win32.Registry.ClassesRoot;
                         reg.SubKey = string.Format(@"{0}\shell\Print\command", strProgid);
-                        // Reads a value named "command" under the command key, not the key's
-                        // default value. A missing value also yields null, but through a logged
-                        // exception inside ClsReg.Read.
-                        if (!string.IsNullOrEmpty(reg.Read(@"command")))
+                        // Reads the default value of the command key. A missing key yields null,
+                        // and a missing value also yields null, through a logged exception inside
+                        // ClsReg.Read.
+                        if (!string.IsNullOrEmpty(reg.Read(null)))
                         {
                             blRet = true;
                         }
@@ -361,7 +361,7 @@ namespace CloudFax.Quamevel.Framework
                         // Registry key names are case-insensitive, so "Printto" also matches
                         // "printto" or "PrintTo".
                         reg.SubKey = string.Format(@"{0}\shell\Printto\command", strProgid);
-                        if (!string.IsNullOrEmpty(reg.Read(@"command")))
+                        if (!string.IsNullOrEmpty(reg.Read(null)))
                         {
                             blRet = true;
                         }
