@@ -85,10 +85,16 @@ namespace CloudFax.Quamevel.Framework
                     graph.DrawImage(imgDest, destRect);
                 }
 
-                outputImage.Save(OutputImageName, codec, parameters);
+                using (var faxImage = outputImage.Clone(new Rectangle(0, 0, width, height), PixelFormat.Format1bppIndexed))
+                {
+                    faxImage.SetResolution(204f, 196f);
+                    faxImage.Save(OutputImageName, codec, parameters);
+                }
 
                 parameters.Dispose();
                 outputImage.Dispose();
+                imgSource.Dispose();
+                imgDest.Dispose();
 
                 return true;
             }
@@ -137,6 +143,7 @@ namespace CloudFax.Quamevel.Framework
                         parameters.Param[0] = new EncoderParameter(encoder, (long)EncoderValue.FrameDimensionPage);
                         var img = (Bitmap)Image.FromFile(SourceImageNames[i]);
                         tiffMergedImage.SaveAdd(img, parameters);
+                        img.Dispose();
                     }
 
                     if (i == (SourceImageNames.Length - 1))
@@ -184,6 +191,7 @@ namespace CloudFax.Quamevel.Framework
                     // with no pages writes nothing and returns true.
                     img.Save(OutputImagePath + "\\" + OutputImageName + "_" + (i + 1).ToString() + ".tif");
                 }
+                img.Dispose();
                 return true;
             }
             catch (Exception ex)
