@@ -172,7 +172,7 @@ namespace CloudFax.Quamevel.Framework
         {
             try
             {
-                Regex regex = new Regex(@"\d");
+                Regex regex = new Regex(@"^\d+$");
                 if (regex.IsMatch(str))
                 {
                     return true;
@@ -355,7 +355,7 @@ namespace CloudFax.Quamevel.Framework
 
             OperatingSystem os = Environment.OSVersion;
             // Windows Vista or Windows 7
-            if (os.Version.Major >= 6 && os.Version.Minor >= 1)
+            if (os.Version.Major >= 6)
             {
                 bResult = true;
             }
@@ -464,6 +464,7 @@ namespace CloudFax.Quamevel.Framework
                 //- 프로세스를 시작한다.
                 process.StartInfo = startInfo;
                 process.Start();
+                process.BeginErrorReadLine();
 
                 //- 대기
                 process.StandardInput.Write(Parameter + Environment.NewLine);
@@ -536,9 +537,11 @@ namespace CloudFax.Quamevel.Framework
 
                 //- 프로세스를 시작한다.
                 process.StartInfo = startInfo;
-                // This overload does not read the redirected output. The only result is whether
+                // This overload discards the redirected output. The only result is whether
                 // the process started, because exceptions are logged and turn into false.
                 process.Start();
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
 
                 //- 대기
                 process.StandardInput.Write(Parameter + Environment.NewLine);
@@ -819,6 +822,10 @@ namespace CloudFax.Quamevel.Framework
             StringValue = StringValue.Replace("--", "");
             StringValue = StringValue.Replace("1=1", "");
             StringValue = StringValue.Replace("1 = 1", "");
+            if (IsSQLInjectionString(StringValue))
+            {
+                return GetSQLInjectionDefenceString(StringValue);
+            }
             // Single quotes are doubled last, after every removal, so the quotes it adds are never
             // touched by the steps above.
             StringValue = StringValue.Replace("'", "''");
@@ -1228,6 +1235,7 @@ namespace CloudFax.Quamevel.Framework
                         {
                             if (strRunProcessName.Equals(pro.ProcessName))
                             {
+                                pro.Kill();
                                 pro.Dispose();
                                 pro.Close();
                             }
