@@ -96,14 +96,20 @@ namespace CloudFax.Quamevel.Welladex.Component
 
         #region 초기화
         /// <summary>
-        /// Removes the row controls from the panel but leaves the row lists intact, so chkAll still
-        /// reaches the removed rows until both list properties are reassigned.
+        /// Removes and disposes the row controls in the panel and empties the row lists, so chkAll
+        /// reaches no removed rows.
         /// </summary>
         public void Clear()
         {
             try
             {
+                for (int i = pn_FaxNoList.Controls.Count - 1; i >= 0; i--)
+                {
+                    pn_FaxNoList.Controls[i].Dispose();
+                }
                 pn_FaxNoList.Controls.Clear();
+                _lstTradeFaxNoList.Clear();
+                _lstTradeManagerList.Clear();
             }
             catch (Exception ex)
             {
