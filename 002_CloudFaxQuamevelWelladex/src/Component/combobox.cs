@@ -327,7 +327,7 @@ namespace CloudFax.Quamevel.Welladex.Component
 
                     // In Details view the row height follows the small image height, so a
                     // 1-pixel-wide image list sets each row to DropDownItemHeight pixels.
-                    this.imageList1.ImageSize = new Size(1, this.intDropDownItemHeight);
+                    this.imageList1.ImageSize = new Size(1, this.intDropDownItemHeight == 0 ? 20 : this.intDropDownItemHeight);
                     this.lv_Items.SmallImageList = this.imageList1;
                     this.lv_Items.Visible = true;
                     this.lv_Items.View = View.Details;
@@ -375,7 +375,7 @@ namespace CloudFax.Quamevel.Welladex.Component
                 this.lv_Items.BeginUpdate();
 
                 // The 1-pixel-wide images set each row's height to DropDownItemHeight, as in Add.
-                this.imageList1.ImageSize = new Size(1, this.intDropDownItemHeight);
+                this.imageList1.ImageSize = new Size(1, this.intDropDownItemHeight == 0 ? 20 : this.intDropDownItemHeight);
                 this.lv_Items.SmallImageList = this.imageList1;
                 this.lv_Items.Visible = true;
                 this.lv_Items.View = View.Details;
@@ -437,7 +437,7 @@ namespace CloudFax.Quamevel.Welladex.Component
                     if (this.DropDownHeight > ((this.lv_Items.Items.Count * this.intDropDownItemHeight)))
                     {
                         // Each call adds another column. AddRange clears the columns first; Load
-                        // does not.
+                        // calls this only when there is no column yet.
                         lv_Items.Columns.Add("시간", (DropDownWidth - 5), HorizontalAlignment.Center);
                     }
                     else
@@ -803,7 +803,8 @@ namespace CloudFax.Quamevel.Welladex.Component
             {
                 // Gives the designer-created items their column and applies the height rules
                 // before the first paint.
-                this.ListViewInit();
+                if (this.lv_Items.Columns.Count == 0)
+                    this.ListViewInit();
             }
             catch (Exception err)
             {
