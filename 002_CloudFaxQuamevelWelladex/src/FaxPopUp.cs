@@ -8,15 +8,15 @@ using CloudFax.Quamevel.Framework;
 namespace CloudFax.Quamevel.Welladex
 {
     /// <summary>
-    /// Holds one instance of each popup so repeated calls reuse the same window. A form is rebuilt
-    /// only when it is null or has been disposed.
+    /// Holds one instance of each popup so repeated calls reuse the same window. Except where a
+    /// call rebuilds its form with new text, a form is rebuilt only when it is null or has been
+    /// disposed.
     /// </summary>
     class FaxPopUp
     {
         /// <summary>
-        /// A notice shown with ShowDialog is hidden, not disposed, when it closes. A later call
-        /// therefore reuses it, and the text passed in is applied only when the form is first
-        /// created.
+        /// A notice shown with ShowDialog is hidden, not disposed, when it closes. Each notice call
+        /// therefore disposes it and builds a new one with the given text.
         /// </summary>
         public frmNoticeValid _frmNoticeValid;
         public frmCover _frmCover;
@@ -36,10 +36,11 @@ namespace CloudFax.Quamevel.Welladex
         {
             try
             {
-                // The text reaches the dialog only through its constructor. If the cached form is
-                // still alive, strNoticeText is ignored.
-                if (_frmNoticeValid == null || _frmNoticeValid.IsDisposed)
-                    _frmNoticeValid = new frmNoticeValid(strNoticeText);
+                // The text reaches the dialog only through its constructor, so the cached form is
+                // disposed and rebuilt with strNoticeText.
+                if (_frmNoticeValid != null)
+                    _frmNoticeValid.Dispose();
+                _frmNoticeValid = new frmNoticeValid(strNoticeText);
 
                 // Centres the popup over the calling window. For example, an 800x600 window at
                 // (100,50) with a 300x200 popup gives ((800-300)/2+100, (600-200)/2+50) =
@@ -68,8 +69,9 @@ namespace CloudFax.Quamevel.Welladex
         {
             try
             {
-                if (_frmNoticeValid == null || _frmNoticeValid.IsDisposed)
-                    _frmNoticeValid = new frmNoticeValid(strNoticeText1, strNoticeText2);
+                if (_frmNoticeValid != null)
+                    _frmNoticeValid.Dispose();
+                _frmNoticeValid = new frmNoticeValid(strNoticeText1, strNoticeText2);
 
                 Point point = new Point((form.Size.Width - _frmNoticeValid.Size.Width) / 2 + form.Location.X, (form.Size.Height - _frmNoticeValid.Size.Height) / 2 + form.Location.Y);
                 _frmNoticeValid.StartPosition = FormStartPosition.Manual;
@@ -92,8 +94,9 @@ namespace CloudFax.Quamevel.Welladex
         {
             try
             {
-                if (_frmNoticeValid == null || _frmNoticeValid.IsDisposed)
-                    _frmNoticeValid = new frmNoticeValid(strNoticeText1, strNoticeText2, strNoticeText3);
+                if (_frmNoticeValid != null)
+                    _frmNoticeValid.Dispose();
+                _frmNoticeValid = new frmNoticeValid(strNoticeText1, strNoticeText2, strNoticeText3);
 
                 Point point = new Point((form.Size.Width - _frmNoticeValid.Size.Width) / 2 + form.Location.X, (form.Size.Height - _frmNoticeValid.Size.Height) / 2 + form.Location.Y);
                 _frmNoticeValid.StartPosition = FormStartPosition.Manual;
@@ -175,7 +178,7 @@ namespace CloudFax.Quamevel.Welladex
                 if (_frmDeployeeValid == null || _frmDeployeeValid.IsDisposed)
                     _frmDeployeeValid = new frmDeployeeValid(form);
 
-                _frmDeployeeValid.Visible = true;
+                _frmDeployeeValid.Visible = false;
                 _frmDeployeeValid.StartPosition = FormStartPosition.Manual;
                 Point point = new Point((form.Size.Width - _frmDeployeeValid.Size.Width) / 2 + form.Location.X, (form.Size.Height - _frmDeployeeValid.Size.Height) / 2 + form.Location.Y);
                 _frmDeployeeValid.Location = point;
@@ -272,10 +275,11 @@ namespace CloudFax.Quamevel.Welladex
         {
             try
             {
-                // The URL is passed only through the constructor. A reused, undisposed browser
-                // form keeps showing the page it was created with.
-                if (_frmWebbrowser == null || _frmWebbrowser.IsDisposed)
-                    _frmWebbrowser = new frmWebbrowser(strURL);
+                // The URL is passed only through the constructor, so the cached browser form is
+                // disposed and rebuilt with strURL.
+                if (_frmWebbrowser != null)
+                    _frmWebbrowser.Dispose();
+                _frmWebbrowser = new frmWebbrowser(strURL);
 
                 _frmWebbrowser.StartPosition = FormStartPosition.Manual;
                 Point point = new Point((form.Size.Width - _frmWebbrowser.Size.Width) / 2 + form.Location.X, (form.Size.Height - _frmWebbrowser.Size.Height) / 2 + form.Location.Y);
