@@ -160,7 +160,7 @@ namespace CloudFax.Quamevel.Welladex
                     bool isPrinted = false;
                     // The printing paths skip the hide in finally. The popup stays up after this
                     // method returns, except on the office-running early return, which hides it
-                    // itself.
+                    // itself, and when printing fails or throws, where finally hides it.
                     isNotRequiredHidePopup = true;
 
                     using (ClsPrint cPrint = new ClsPrint { })
@@ -213,15 +213,22 @@ namespace CloudFax.Quamevel.Welladex
                             strDefaultPrinter = cPrint.GetDefaultPrinter();
 
                             // The fallback also needs the default switched. If it fails, isPrinted
-                            // stays false and no message is shown.
+                            // stays false.
                             if (ClsPrint.SetDefaultPrinter(strCurrentlyPrinter))
                                 isPrinted = cPrint.Print(strOrgFilePath, strCurrentlyPrinter);
                         }
+                    }
+
+                    if (!isPrinted)
+                    {
+                        isNotRequiredHidePopup = false;
+                        FaxNoticePopUI.ShowNoticePopUp(this, @"파일 인쇄를 실패하였습니다.");
                     }
                 }
             }
             catch (Exception e)
             {
+                isNotRequiredHidePopup = false;
                 using (ClsError cError = new ClsError())
                 {
                     cError.ErrorLogFileSave(e);
