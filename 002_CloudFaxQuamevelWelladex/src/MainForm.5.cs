@@ -641,6 +641,10 @@ namespace CloudFax.Quamevel.Welladex
                             //재설치
                             printer.InstallThridPrinterDriver();
                         }
+                        else
+                        {
+                            isContinue = true;
+                        }
                     }
                     else if (retval == 3)
                     {
