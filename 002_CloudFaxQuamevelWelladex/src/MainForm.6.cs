@@ -289,13 +289,14 @@ namespace CloudFax.Quamevel.Welladex
                 _FaxSendInfo.strMobileCallbackNo = "";
                 _FaxSendInfo.strSendMsg = "";
 
-                // An open send window is reused as it is. The receivers, pages and points gathered
-                // here reach the window only when it is created.
-                if (this._frmFaxSend == null || _frmFaxSend.IsDisposed)
+                // An open send window is closed and replaced, so the receivers, pages and points
+                // gathered here always reach the window.
+                if (this._frmFaxSend != null && !_frmFaxSend.IsDisposed)
                 {
-                    strExpPoint = _intExpPoint.ToString();
-                    _frmFaxSend = new frmFaxSend(this, strComName, strUserName, strFaxNo, strTotalPage, strSendPoint, strExpPoint, _strCoverUse, FaxRecvInfoList);
+                    _frmFaxSend.Close();
                 }
+                strExpPoint = _intExpPoint.ToString();
+                _frmFaxSend = new frmFaxSend(this, strComName, strUserName, strFaxNo, strTotalPage, strSendPoint, strExpPoint, _strCoverUse, FaxRecvInfoList);
 
                 _frmFaxSend.StartPosition = FormStartPosition.Manual;
 
@@ -374,6 +375,13 @@ namespace CloudFax.Quamevel.Welladex
                     {
                         intMobileNo++;
                     }
+                }
+
+                if (_FaxSendInfo.strFaxNo.Equals(string.Empty))
+                {
+                    strMessage = "발신 가능한 팩스번호가 없습니다.";
+                    popUp.ShowNoticePopUp(this, strMessage, "서비스관리 - 번호별 권한설정메뉴에서", "팩스번호 권한을 설정해주세요.");
+                    return;
                 }
 
                 if (GetReceiverGridWithFaxNo() || intReceiver == 0)
@@ -584,13 +592,14 @@ namespace CloudFax.Quamevel.Welladex
                 _FaxSendInfo.strMobileCallbackNo = "";
                 _FaxSendInfo.strSendMsg = "";
 
-                // The window is created only when missing or disposed. An existing window keeps
-                // the lists and prices it was created with.
-                if (this._frmFaxSMSSend == null || _frmFaxSMSSend.IsDisposed)
+                // An open window is closed and replaced, so the lists and prices gathered here
+                // always reach the window.
+                if (this._frmFaxSMSSend != null && !_frmFaxSMSSend.IsDisposed)
                 {
-                    strExpPoint = _intExpPoint.ToString();
-                    _frmFaxSMSSend = new frmFaxSMSSend(this, strComName, strUserName, strFaxNo, strMobileNo, strTotalPage, strSendPoint, strExpPoint, _strCoverUse, _intSMSUnitPrice, _intLMSUnitPrice, _strWEBIP, _strAccessToken, _strUserID, _strCNO, _strDeviceToken, _strHashKey, FaxRecvInfoList);
+                    _frmFaxSMSSend.Close();
                 }
+                strExpPoint = _intExpPoint.ToString();
+                _frmFaxSMSSend = new frmFaxSMSSend(this, strComName, strUserName, strFaxNo, strMobileNo, strTotalPage, strSendPoint, strExpPoint, _strCoverUse, _intSMSUnitPrice, _intLMSUnitPrice, _strWEBIP, _strAccessToken, _strUserID, _strCNO, _strDeviceToken, _strHashKey, FaxRecvInfoList);
                 Point p = new Point((this.Size.Width - _frmFaxSMSSend.Size.Width) / 2 + this.Location.X, (this.Size.Height - _frmFaxSMSSend.Size.Height) / 2 + this.Location.Y);
 
                 _frmFaxSMSSend.StartPosition = FormStartPosition.Manual;

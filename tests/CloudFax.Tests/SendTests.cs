@@ -81,11 +81,13 @@ namespace CloudFax.Tests
             var rec = App.Get<C1FlexGrid>(main, "gd_Receiver");
             TypeCell(rec, 1, 1, "0311112222");
             TypeCell(rec, 2, 1, "0313334444");
-            TypeCell(rec, 3, 1, "0319990002");   // a contact, not yet a partner
             Drop(main, Pdf("doc.pdf"));
             Assert.True(App.Until(() => Rows(App.Get<C1FlexGrid>(main, "gd_File"), "FilePages").SequenceEqual(new[] { "2" })));
             App.Type(App.Get<Control>(main, "txt_box_FaxSubject"), "발주서");
 
+            // A receiver added while the confirm window is open reaches it when send is pressed again.
+            Press(main, "btn_Send_Fax", "btn_Send_Fax_Click");
+            TypeCell(rec, 3, 1, "0319990002");   // a contact, not yet a partner
             Press(main, "btn_Send_Fax", "btn_Send_Fax_Click");
             var confirm = Application.OpenForms.OfType<frmFaxSend>().Single();
             Assert.Equal("031-111-2222 외 2건", App.Get<Label>(confirm, "lbl_FaxNo").Text);
