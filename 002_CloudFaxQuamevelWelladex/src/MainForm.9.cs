@@ -97,11 +97,11 @@ namespace CloudFax.Quamevel.Welladex
                             strCompanyName = bmVal.ComName;
                             strMobileNo = bmVal.MobileNo;
 
-                            // The typed text is used as a regex pattern after every backslash is
+                            // The typed text is matched literally after every backslash is
                             // removed. Dashes are stripped from both sides, so "02-123" matches
                             // "02123". Matching is case-insensitive and finds the pattern anywhere
                             // in the field.
-                            if (Regex.IsMatch(strFaxNo.Replace("-", ""), enttext.Text.Replace("\\", "").Replace("-", ""), RegexOptions.IgnoreCase))
+                            if (Regex.IsMatch(strFaxNo.Replace("-", ""), Regex.Escape(enttext.Text.Replace("\\", "").Replace("-", "")), RegexOptions.IgnoreCase))
                             {
                                 // Each entry is serialized as "fax;company;user;mobile". The panel
                                 // receives these strings, so the field order and the ';' separator
@@ -122,7 +122,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(strCompanyName, enttext.Text.Replace("\\", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(strCompanyName, Regex.Escape(enttext.Text.Replace("\\", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(strFaxNo);
@@ -137,7 +137,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(strUserName, enttext.Text.Replace("\\", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(strUserName, Regex.Escape(enttext.Text.Replace("\\", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(strFaxNo);
@@ -152,7 +152,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(strMobileNo.Replace("-", ""), enttext.Text.Replace("\\", "").Replace("-", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(strMobileNo.Replace("-", ""), Regex.Escape(enttext.Text.Replace("\\", "").Replace("-", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(strFaxNo);
@@ -236,7 +236,7 @@ namespace CloudFax.Quamevel.Welladex
                         {
                             // Dashes are stripped for the fax number and the mobile number only,
                             // the same as in the bookmark search.
-                            if (Regex.IsMatch(_RecentList[i].FaxNo.Replace("-", ""), enttext.Text.Replace("\\", "").Replace("-", ""), RegexOptions.IgnoreCase))
+                            if (Regex.IsMatch(_RecentList[i].FaxNo.Replace("-", ""), Regex.Escape(enttext.Text.Replace("\\", "").Replace("-", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(_RecentList[i].FaxNo);
@@ -251,7 +251,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(_RecentList[i].ComName, enttext.Text.Replace("\\", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(_RecentList[i].ComName, Regex.Escape(enttext.Text.Replace("\\", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(_RecentList[i].FaxNo);
@@ -266,7 +266,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(_RecentList[i].UserName, enttext.Text.Replace("\\", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(_RecentList[i].UserName, Regex.Escape(enttext.Text.Replace("\\", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(_RecentList[i].FaxNo);
@@ -281,7 +281,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(_RecentList[i].MobileNo.Replace("-", ""), enttext.Text.Replace("\\", "").Replace("-", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(_RecentList[i].MobileNo.Replace("-", ""), Regex.Escape(enttext.Text.Replace("\\", "").Replace("-", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(_RecentList[i].FaxNo);
@@ -422,7 +422,7 @@ namespace CloudFax.Quamevel.Welladex
 
                             // First matching field wins, in the order fax, company, user, mobile.
                             // Dashes are ignored only for the two number fields.
-                            if (Regex.IsMatch(strFaxNo.Replace("-", ""), enttext.Text.Replace("\\", "").Replace("-", ""), RegexOptions.IgnoreCase))
+                            if (Regex.IsMatch(strFaxNo.Replace("-", ""), Regex.Escape(enttext.Text.Replace("\\", "").Replace("-", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(strFaxNo);
@@ -437,7 +437,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(strCompanyName, enttext.Text.Replace("\\", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(strCompanyName, Regex.Escape(enttext.Text.Replace("\\", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(strFaxNo);
@@ -452,7 +452,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(strUserName, enttext.Text.Replace("\\", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(strUserName, Regex.Escape(enttext.Text.Replace("\\", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(strFaxNo);
@@ -467,7 +467,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(strMobileNo.Replace("-", ""), enttext.Text.Replace("\\", "").Replace("-", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(strMobileNo.Replace("-", ""), Regex.Escape(enttext.Text.Replace("\\", "").Replace("-", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(strFaxNo);
@@ -552,7 +552,7 @@ namespace CloudFax.Quamevel.Welladex
 
                             // Same matching rules as the editor path, but the pattern comes from
                             // the stored cell value.
-                            if (Regex.IsMatch(strFaxNo.Replace("-", ""), strValue.Replace("\\", "").Replace("-", ""), RegexOptions.IgnoreCase))
+                            if (Regex.IsMatch(strFaxNo.Replace("-", ""), Regex.Escape(strValue.Replace("\\", "").Replace("-", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(strFaxNo);
@@ -567,7 +567,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(strCompanyName, strValue.Replace("\\", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(strCompanyName, Regex.Escape(strValue.Replace("\\", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(strFaxNo);
@@ -582,7 +582,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(strUserName, strValue.Replace("\\", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(strUserName, Regex.Escape(strValue.Replace("\\", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(strFaxNo);
@@ -597,7 +597,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(strMobileNo.Replace("-", ""), strValue.Replace("\\", "").Replace("-", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(strMobileNo.Replace("-", ""), Regex.Escape(strValue.Replace("\\", "").Replace("-", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(strFaxNo);
@@ -728,7 +728,7 @@ namespace CloudFax.Quamevel.Welladex
                         {
                             // The fax number is tested first, with dashes removed from both sides
                             // and backslashes removed from the pattern.
-                            if (Regex.IsMatch(_RecentList[i].FaxNo.Replace("-", ""), enttext.Text.Replace("\\", "").Replace("-", ""), RegexOptions.IgnoreCase))
+                            if (Regex.IsMatch(_RecentList[i].FaxNo.Replace("-", ""), Regex.Escape(enttext.Text.Replace("\\", "").Replace("-", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(_RecentList[i].FaxNo);
@@ -743,7 +743,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(_RecentList[i].ComName, enttext.Text.Replace("\\", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(_RecentList[i].ComName, Regex.Escape(enttext.Text.Replace("\\", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(_RecentList[i].FaxNo);
@@ -758,7 +758,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(_RecentList[i].UserName, enttext.Text.Replace("\\", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(_RecentList[i].UserName, Regex.Escape(enttext.Text.Replace("\\", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(_RecentList[i].FaxNo);
@@ -773,7 +773,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(_RecentList[i].MobileNo.Replace("-", ""), enttext.Text.Replace("\\", "").Replace("-", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(_RecentList[i].MobileNo.Replace("-", ""), Regex.Escape(enttext.Text.Replace("\\", "").Replace("-", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(_RecentList[i].FaxNo);
@@ -849,7 +849,7 @@ namespace CloudFax.Quamevel.Welladex
                         tmparr = new string[_RecentList.Count];
                         for (int i = 0; i < _RecentList.Count; i++)
                         {
-                            if (Regex.IsMatch(_RecentList[i].FaxNo.Replace("-", ""), strValue.Replace("\\", "").Replace("-", ""), RegexOptions.IgnoreCase))
+                            if (Regex.IsMatch(_RecentList[i].FaxNo.Replace("-", ""), Regex.Escape(strValue.Replace("\\", "").Replace("-", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(_RecentList[i].FaxNo);
@@ -864,7 +864,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(_RecentList[i].ComName, strValue.Replace("\\", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(_RecentList[i].ComName, Regex.Escape(strValue.Replace("\\", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(_RecentList[i].FaxNo);
@@ -879,7 +879,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(_RecentList[i].UserName, strValue.Replace("\\", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(_RecentList[i].UserName, Regex.Escape(strValue.Replace("\\", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(_RecentList[i].FaxNo);
@@ -894,7 +894,7 @@ namespace CloudFax.Quamevel.Welladex
                                 intCheckRow++;
                                 intRow++;
                             }
-                            else if (Regex.IsMatch(_RecentList[i].MobileNo.Replace("-", ""), strValue.Replace("\\", "").Replace("-", ""), RegexOptions.IgnoreCase))
+                            else if (Regex.IsMatch(_RecentList[i].MobileNo.Replace("-", ""), Regex.Escape(strValue.Replace("\\", "").Replace("-", "")), RegexOptions.IgnoreCase))
                             {
                                 stbBookMark.Clear();
                                 stbBookMark.Append(_RecentList[i].FaxNo);
