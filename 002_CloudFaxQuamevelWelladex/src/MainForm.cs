@@ -336,7 +336,7 @@ namespace CloudFax.Quamevel.Welladex
                 // LParam packs screen coordinates as low word X and high word Y. The Point(int)
                 // constructor splits them the same way, and PointToClient then converts them to
                 // client coordinates, which the cCaption and cGrip tests rely on.
-                Point pos = new Point(m.LParam.ToInt32());
+                Point pos = new Point(unchecked((int)m.LParam.ToInt64()));
                 pos = this.PointToClient(pos);
                 if (pos.Y < cCaption)
                 {
