@@ -223,8 +223,9 @@ namespace CloudFax.Quamevel.Welladex
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
-                // Arguments choose the login mode by count: 3 means a TIF file in args[2], 5 or 10
-                // mean a call from a business app, and any other count opens a plain login.
+                // Arguments choose the login mode by count: 3, or a longer printer call, means a TIF
+                // file in the last argument, 5 or 10 mean a call from a business app, and any other
+                // count opens a plain login.
                 if (args.Length == 0)
                 {
                     //  실행인자 값이 없이 메인으로 바로 이동
@@ -243,13 +244,13 @@ namespace CloudFax.Quamevel.Welladex
                             Application.Run(new frmLogin(sWEBFAXAutoSaveID, sWEBFAXUserID, sWEBFAXMDMSAVE, sWebIP));
                         }
                     }
-                    else if (args.Length == 3)
+                    else if (args.Length == 3 || (args.Length > 3 && args[0].Equals("FAX_PRINTERSTART")))
                     {
                         //  보낼 Tif 파일만 있는 경우 해당 이미지 로딩
                         objIni.INIWriteValue("WEBFAX", "LOGINTYPE", "WELLADEX");
                         // LOGINTYPE is written before the form opens, so frmLogin can read the
                         // mode from the INI.
-                        Application.Run(new frmLogin(sWEBFAXAutoSaveID, sWEBFAXUserID, sWEBFAXMDMSAVE, sWebIP, args[2]));
+                        Application.Run(new frmLogin(sWEBFAXAutoSaveID, sWEBFAXUserID, sWEBFAXMDMSAVE, sWebIP, args[args.Length - 1]));
 
                     }
                     else if (args.Length == 5)
@@ -332,13 +333,13 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     if (i == 0)
                     {
-                        // Arguments are joined with single spaces and are not quoted again, so an
-                        // argument that contains spaces is split apart in the new process.
-                        param += args[i].ToString();
+                        // Arguments are quoted and joined with single spaces, so each argument
+                        // arrives whole in the new process.
+                        param += QuoteArg(args[i].ToString());
                     }
                     else
                     {
-                        param = param + " " + args[i].ToString();
+                        param = param + " " + QuoteArg(args[i].ToString());
                     }
                 }
                 Process p = new Process();
@@ -365,6 +366,33 @@ namespace CloudFax.Quamevel.Welladex
                     objError.ErrorLogFileSave(ex);
                 }
             }
+        }
+
+        /// <summary>
+        /// Wraps one argument in quotes for a command line, escaping quotes and backslashes.
+        /// </summary>
+        private static string QuoteArg(string arg)
+        {
+            StringBuilder sb = new StringBuilder("\"");
+            int backslashes = 0;
+            foreach (char c in arg)
+            {
+                if (c == '\\')
+                {
+                    backslashes++;
+                    continue;
+                }
+                // Backslashes are doubled only before a quote, which gets one more of its own.
+                if (c == '"')
+                    sb.Append('\\', backslashes * 2 + 1);
+                else
+                    sb.Append('\\', backslashes);
+                sb.Append(c);
+                backslashes = 0;
+            }
+            // Trailing backslashes are doubled so that they do not escape the closing quote.
+            sb.Append('\\', backslashes * 2);
+            return sb.Append('"').ToString();
         }
 
         /// <summary>
