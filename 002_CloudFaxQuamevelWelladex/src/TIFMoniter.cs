@@ -75,10 +75,10 @@ namespace CloudFax.Quamevel.Welladex
         {
             ClsTIF clsTIF = new ClsTIF();
             List<string> pListFileFind = null;
-            try
+            //폴더 감시 인터벌
+            while (blnMonitering)
             {
-                //폴더 감시 인터벌
-                while (blnMonitering)
+                try
                 {
                     // Ends the loop for good once the form is gone, and nothing here restarts it.
                     if ((form == null) || form.IsDisposed) return;
@@ -95,9 +95,9 @@ namespace CloudFax.Quamevel.Welladex
                     //TIF인쇄
                     pListFileFind = FindFirstFile(_strFindPath, ".TIF");
 
-                    // FindFirstFile returns null when listing fails, and this line does not check
-                    // for that, so the exception goes to the outer catch and ends the loop.
-                    if (pListFileFind.Count > 0)
+                    // FindFirstFile returns null when listing fails, so that case is skipped for
+                    // this pass.
+                    if (pListFileFind != null && pListFileFind.Count > 0)
                     {
                         foreach (string strFileName in pListFileFind)
                         {
@@ -164,7 +164,7 @@ namespace CloudFax.Quamevel.Welladex
                         FindINIFile(Path.GetTempPath(), ClsUtil.ReadAppSetting("SMARTAINIFILENAME"), form);
 
                         //TIF인쇄
-                        pListFileFind = FindFirstFile(strTempFaxPath, ".tif");
+                        pListFileFind = FindFirstFile(strTempFaxPath, ".TIF");
 
                         if (pListFileFind != null && pListFileFind.Count > 0)
                         {
@@ -217,12 +217,12 @@ namespace CloudFax.Quamevel.Welladex
                         m_mapIsCompleted[pair.Key] = m_map[pair.Key];
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                using (ClsError clsError = new ClsError())
+                catch (Exception ex)
                 {
-                    clsError.ErrorLogFileSave(ex);
+                    using (ClsError clsError = new ClsError())
+                    {
+                        clsError.ErrorLogFileSave(ex);
+                    }
                 }
             }
         }
