@@ -97,6 +97,12 @@ namespace CloudFax.Quamevel.Welladex
 		/// </summary>
 		public string _strSearchType = string.Empty;
 
+		private bool _blnSearching;
+
+		private string _strSearchValue = string.Empty;
+
+		private string _strSearchingType = string.Empty;
+
 		private MainForm _form;
 
 		private frmFaxSMSSend _fFaxSMSSend;
@@ -463,10 +469,10 @@ namespace CloudFax.Quamevel.Welladex
 				url = "/fax/Welladex/SearchCallbackNoMemo";
 				strFullUrl = _strWEBIP + url;
 				JObject jParam = new JObject();
-				jParam.Add("Type", _strSearchType);
+				jParam.Add("Type", _strSearchingType);
 				// The search text is URL-encoded and then placed inside the JSON body. Memo is
 				// sent the same way.
-				jParam.Add("SearchValue", HttpUtility.UrlEncode(txt_box_CallbackNo.text));
+				jParam.Add("SearchValue", HttpUtility.UrlEncode(_strSearchValue));
 				jParam.Add("ListCount", _intListCount.ToString());
 				jParam.Add("PageNumber", _intPageNo.ToString());
 				strResult = _api.PostRequest(strFullUrl, url, jParam, out strStatusCD);
@@ -513,6 +519,18 @@ namespace CloudFax.Quamevel.Welladex
 				{
 					clsError.ErrorLogFileSave(ex);
 				}
+			}
+		}
+
+		private void LoadCurrentPage()
+		{
+			if (_blnSearching)
+			{
+				SearchCallbackNo();
+			}
+			else
+			{
+				LoadCallbackNoList();
 			}
 		}
 
@@ -571,8 +589,8 @@ namespace CloudFax.Quamevel.Welladex
 					btn_Next.Image = CloudFax.Quamevel.Welladex.Properties.Resources.btn_Next2;
 				}
 				_intPageNo = _intCurPage;
-				// Page changes always reload through LoadCallbackNoList, never SearchCallbackNo.
-				LoadCallbackNoList();
+				// Page changes reload the search results while a search is active, else the full list.
+				LoadCurrentPage();
 			}
 			catch (Exception ex)
 			{
@@ -594,6 +612,9 @@ namespace CloudFax.Quamevel.Welladex
 					return;
 				}
 				_intPageNo = 1;
+				_strSearchValue = txt_box_CallbackNo.text;
+				_strSearchingType = _strSearchType;
+				_blnSearching = true;
 				SearchCallbackNo();
 				// The labels are removed before PageInit because PageInit only adds labels.
 				// SearchCallbackNo must run first so PageInit sees the new row count.
@@ -794,7 +815,7 @@ namespace CloudFax.Quamevel.Welladex
 					btn_Rear_Next.Image = CloudFax.Quamevel.Welladex.Properties.Resources.btn_Rear_Next2;
 				}
 				_intPageNo = _intCurPage;
-				LoadCallbackNoList();
+				LoadCurrentPage();
 			}
 			catch (Exception ex)
 			{
@@ -909,7 +930,7 @@ namespace CloudFax.Quamevel.Welladex
 					}
 				}
 				_intPageNo = _intCurPage;
-				LoadCallbackNoList();
+				LoadCurrentPage();
 			}
 			catch (Exception ex)
 			{
@@ -1026,7 +1047,7 @@ namespace CloudFax.Quamevel.Welladex
 					}
 				}
 				_intPageNo = _intCurPage;
-				LoadCallbackNoList();
+				LoadCurrentPage();
 			}
 			catch (Exception ex)
 			{
@@ -1109,7 +1130,7 @@ namespace CloudFax.Quamevel.Welladex
 					btn_Rear_Next.Image = CloudFax.Quamevel.Welladex.Properties.Resources.btn_Rear_Next;
 				}
 				_intPageNo = _intCurPage;
-				LoadCallbackNoList();
+				LoadCurrentPage();
 			}
 			catch (Exception ex)
 			{
@@ -1230,6 +1251,9 @@ namespace CloudFax.Quamevel.Welladex
 						return;
 					}
 					_intPageNo = 1;
+					_strSearchValue = txt_box_CallbackNo.text;
+					_strSearchingType = _strSearchType;
+					_blnSearching = true;
 					SearchCallbackNo();
 					for (int i = 0; i < _ctl.Count; i++)
 					{
@@ -1255,6 +1279,7 @@ namespace CloudFax.Quamevel.Welladex
 				// Refresh drops any search and reloads page 1 of the full list.
 				SearchBoxInit();
 				_intPageNo = 1;
+				_blnSearching = false;
 				LoadCallbackNoList();
 				// LoadCallbackNoList runs before PageInit for the same reason: PageInit reads the
 				// row count it sets.

@@ -198,6 +198,9 @@ namespace CloudFax.Tests
                 App.Type(search, "0005");
                 App.Click(cb, "btn_Search_Click");
                 Assert.Equal(new[] { "010-0000-0005" }, Numbers());
+                // Its page label pages through the search, not the whole list.
+                App.Call(cb, "btn_Page_Click", App.Get<System.Collections.ArrayList>(cb, "_ctl")[0], EventArgs.Empty);
+                Assert.Equal(new[] { "010-0000-0005" }, Numbers());
                 App.Get<ComboBox>(cb, "cb_SearchType").SelectedIndex = 1;   // by alias
                 App.Type(search, "영업");
                 App.Call(cb, "txt_box_CallbackNo_KeyEnter", search, new KeyEventArgs(Keys.Return));
