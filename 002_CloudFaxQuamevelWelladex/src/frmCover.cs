@@ -333,9 +333,9 @@ namespace CloudFax.Quamevel.Welladex
             {
                 int input_text_byte = ClsUtil.GetByte(this.rtxt_box.Text);
 
-                // Rejects further keystrokes once the byte count reaches 255. Pasted text is
-                // trimmed at Confirm.
-                if (input_text_byte >= 255)
+                // Rejects further keystrokes other than Backspace once the byte count reaches 255.
+                // Pasted text is trimmed at Confirm.
+                if (input_text_byte >= 255 && e.KeyChar != '\b')
                 {
                     e.Handled = true;
                 }

@@ -235,6 +235,14 @@ namespace CloudFax.Tests
             {
                 Assert.Equal(new System.Drawing.Size(353, 418), App.Get<PictureBox>(c, "pb_cover").Image.Size);
                 var memo = App.Get<RichTextBox>(c, "rtxt_box");
+                // At 255 bytes a typed key is refused, but Backspace still deletes.
+                memo.Text = new string('a', 255);
+                var key = new KeyPressEventArgs('a');
+                var back = new KeyPressEventArgs('\b');
+                App.Call(c, "rtxt_box_KeyPress", memo, key);
+                App.Call(c, "rtxt_box_KeyPress", memo, back);
+                Assert.True(key.Handled);
+                Assert.False(back.Handled);
                 memo.Text = new string('가', 130);   // 260 bytes in EUC-KR (pasted): confirm cuts it to 127 syllables (254 bytes)
                 App.Click(c, "btn_Confirm_Click");
             });
