@@ -759,9 +759,9 @@ namespace CloudFax.Quamevel.Welladex
 
                                 faxFax[i].FaxKey = oResultData1[i]["FaxKey"].ToString();
                                 faxFax[i].BoxKey = oResultData1[i]["BoxKey"].ToString();
-                                // BoxYear is the current calendar year, not a value from the
-                                // response, even when an earlier month is selected.
-                                faxFax[i].BoxYear = DateTime.Now.Year.ToString();
+                                // BoxYear is the year of the selected month, not a value from the
+                                // response.
+                                faxFax[i].BoxYear = strYear;
                                 faxFax[i].FaxLockImage = oResultData1[i]["FaxImageLock"].ToString();
                                 faxFax[i].FaxLockImageEmployeeNo = oResultData1[i]["FaxImageLockEmployee_no"].ToString();
                                 faxFax[i].TiffFileName = oResultData1[i]["TiffFileName"].ToString();
