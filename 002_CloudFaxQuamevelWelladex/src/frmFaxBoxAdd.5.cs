@@ -347,8 +347,9 @@ namespace CloudFax.Quamevel.Welladex
                     _strListType = "1";
                 }
 
-                // Only the receive, shared and send boxes are reloaded here. When a user box is
-                // selected, _strBoxKey matches none of them and nothing is reloaded.
+                // The receive, shared and send boxes are matched by key here. When a user box is
+                // selected, _strBoxKey matches none of them and the user box list is reloaded;
+                // search results are left as they are.
                 if (_strBoxKey.Equals(FaxConfig.strReceiveFaxBoxKey))
                 {
                     LoadReceiveFaxList();
@@ -367,6 +368,12 @@ namespace CloudFax.Quamevel.Welladex
                     // and shared boxes pass false.
                     LoadSendFaxList();
                     paging = true;
+                    clear = true;
+                    AsyncGetThumnailImage(paging, clear);
+                }
+                else if (!_strBoxKey.Equals(FaxConfig.strSearchFaxBoxKey))
+                {
+                    LoadUserFaxBoxFaxList();
                     clear = true;
                     AsyncGetThumnailImage(paging, clear);
                 }
@@ -474,6 +481,12 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     LoadSendFaxList();
                     paging = true;
+                    clear = true;
+                    AsyncGetThumnailImage(paging, clear);
+                }
+                else if (!_strBoxKey.Equals(FaxConfig.strSearchFaxBoxKey))
+                {
+                    LoadUserFaxBoxFaxList();
                     clear = true;
                     AsyncGetThumnailImage(paging, clear);
                 }
@@ -835,7 +848,8 @@ namespace CloudFax.Quamevel.Welladex
                     _intPageNo = 1;
 
                     LoadReceiveFaxList();
-                    AsyncGetThumnailImage(clear, paging);
+                    clear = true;
+                    AsyncGetThumnailImage(paging, clear);
                 }
                 else if (System.Convert.ToInt32(pb_FaxBox.Tag) == -2)
                 {
@@ -850,7 +864,8 @@ namespace CloudFax.Quamevel.Welladex
                     _intPageNo = 1;
 
                     LoadShareFaxList();
-                    AsyncGetThumnailImage(clear, paging);
+                    clear = true;
+                    AsyncGetThumnailImage(paging, clear);
                 }
                 else
                 {

@@ -52,8 +52,7 @@ namespace CloudFax.Quamevel.Welladex
         #region 우측 수신함, 공유함, 보낸함 리스트 등등
         /// <summary>
         /// Clicking a fax-number panel hides the number dropdown, clears paging and reloads
-        /// whichever box is current. It loads nothing when the box key is the search key or a user
-        /// box.
+        /// whichever box is current. It loads nothing when the box key is the search key.
         /// </summary>
         private void pn_AllFaxNo_Click(object sender, EventArgs e)
         {
@@ -116,6 +115,14 @@ namespace CloudFax.Quamevel.Welladex
                     AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
 
                     return;
+                }
+                if (!_strBoxKey.Equals(FaxConfig.strSearchFaxBoxKey))
+                {
+                    LoadUserFaxBoxFaxList();
+
+                    _blnMove = false;
+                    _blnThumnailYn = true;
+                    AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
                 }
 
             }

@@ -169,6 +169,13 @@ namespace CloudFax.Tests
             Click(box, "pn_AllFaxNo_Click", App.Get<Panel>(box, "pn_FaxNo"));
             Assert.Equal("전체보기", Text(box, "lbl_PrimaryFaxNo"));
             Assert.Equal(9, Cards(box).Count);
+
+            // In a user box a number lists the box's faxes of that number, and 전체보기 all of them again.
+            Click(box, "lbl_BoxName_Click", App.Get<List<boxitem>>(box, "_UserFaxBoxList")[0].lbl_BoxName);
+            Click(box, "pn_FaxNo_Click", App.Get<ArrayList>(box, "_FaxNoList")[1]);
+            Assert.Equal(new[] { "B0002" }, Keys(box));
+            Click(box, "pn_AllFaxNo_Click", App.Get<Panel>(box, "pn_FaxNo"));
+            Assert.Equal(new[] { "B0001", "B0002" }, Keys(box).OrderBy(k => k));
         }
 
         [Fact]
