@@ -534,12 +534,13 @@ namespace CloudFax.Quamevel.Welladex
 						strBoxName = GetUserInfo(((faxitem)sender).FaxLockImageEmployeeNo);
 					}
 
-					// The dialog is reused while it is still alive. The name is passed only when
-					// it is created, so a reused instance shows the name from its first creation.
-					if (_frmFaxImageLockValid == null || _frmFaxImageLockValid.IsDisposed)
+					// The previous dialog is disposed and a new one is created, since the name is
+					// passed only when it is created.
+					if (_frmFaxImageLockValid != null)
 					{
-						_frmFaxImageLockValid = new frmFaxImageLockValid(strBoxName);
+						_frmFaxImageLockValid.Dispose();
 					}
+					_frmFaxImageLockValid = new frmFaxImageLockValid(strBoxName);
 
 					_frmFaxImageLockValid.StartPosition = FormStartPosition.Manual;
 					// Centres the dialog over this form. Example: a form 800 wide at X 100 with a
@@ -682,10 +683,11 @@ namespace CloudFax.Quamevel.Welladex
 						strBoxName = GetUserInfo(((faxitem)sender).FaxLockImageEmployeeNo);
 					}
 
-					if (_frmFaxImageLockValid == null || _frmFaxImageLockValid.IsDisposed)
+					if (_frmFaxImageLockValid != null)
 					{
-						_frmFaxImageLockValid = new frmFaxImageLockValid(strBoxName);
+						_frmFaxImageLockValid.Dispose();
 					}
+					_frmFaxImageLockValid = new frmFaxImageLockValid(strBoxName);
 
 					_frmFaxImageLockValid.StartPosition = FormStartPosition.Manual;
 					Point pCenter = new Point(((Size.Width - _frmFaxImageLockValid.Size.Width) / 2) + this.Location.X, ((this.Size.Height - _frmFaxImageLockValid.Size.Height) / 2) + this.Location.Y);
