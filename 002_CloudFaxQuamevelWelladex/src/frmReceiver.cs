@@ -922,7 +922,10 @@ namespace CloudFax.Quamevel.Welladex
                                 }
                                 blnFaxNo = false;
                                 blnMobileNo = false;
-                                this._BookMarkList.Add(info);
+                                lock (this._BookMarkList)
+                                {
+                                    this._BookMarkList.Add(info);
+                                }
                             }
                             // Also writes the contacts half to the grid. LoadBookMarkList writes
                             // the combined list again once both halves are in.
@@ -958,6 +961,7 @@ namespace CloudFax.Quamevel.Welladex
                             {
                                 JArray array2 = JArray.Parse(array[i]["contact_list"].ToString());
                                 JArray array3 = JArray.Parse(array[i]["trade_manager_list"].ToString());
+                                tradeUserName = string.Empty;
                                 // The manager flagged "T" in is_primary_manager gives the name for
                                 // this company's entries. If several are flagged, the last wins.
                                 for (int k = 0; k < array3.Count; k++)
@@ -977,7 +981,10 @@ namespace CloudFax.Quamevel.Welladex
                                         info.FaxNo = array2[j]["contact"].ToString();
                                         info.ComName = array[i]["trade_name"].ToString();
                                         info.UserName = tradeUserName;
-                                        this._BookMarkList.Add(info);
+                                        lock (this._BookMarkList)
+                                        {
+                                            this._BookMarkList.Add(info);
+                                        }
                                     }
                                 }
                                 // The company's trade_fax is added as a further entry, with
@@ -990,7 +997,10 @@ namespace CloudFax.Quamevel.Welladex
                                     info.ComName = array[i]["trade_name"].ToString();
                                     info.UserName = tradeUserName;
                                     info.MobileNo = array[i]["trade_tel"].ToString();
-                                    this._BookMarkList.Add(info);
+                                    lock (this._BookMarkList)
+                                    {
+                                        this._BookMarkList.Add(info);
+                                    }
                                 }
                             }
                         }
@@ -1321,6 +1331,8 @@ namespace CloudFax.Quamevel.Welladex
                             JArray managerList = JArray.Parse(array[i]["trade_manager_list"].ToString());
                             strCompanyName = array[i]["trade_name"].ToString();
                             strDefaultNo = array[i]["trade_fax"].ToString();
+                            userName = string.Empty;
+                            mobileNo = string.Empty;
                             for (int j = 0; j < contactList.Count; j++)
                             {
                                 if (contactList[j]["contact_type"].ToString().Equals("006") || contactList[j]["contact_label"].ToString().Equals("팩스번호"))
@@ -1426,6 +1438,7 @@ namespace CloudFax.Quamevel.Welladex
             int nRow = 0;
             try
             {
+                this._CheckedTradeList.Clear();
                 for (int i = 0; i < this._TradeList.Count; i++)
                 {
                     if ((nRow + 1) == this.gd_Trade.Rows.Count)
@@ -1969,6 +1982,9 @@ namespace CloudFax.Quamevel.Welladex
                             {
                                 if (!checkReceiverList.ContainsKey(this.gd_FaxNoList.Rows[j]["FaxNo"].ToString().Replace("-", "")))
                                 {
+                                    comName = string.Empty;
+                                    userName = string.Empty;
+                                    mobileNo = string.Empty;
                                     if ((this.gd_FaxNoList.Rows[j]["ComName"] != null) && !string.IsNullOrEmpty(this.gd_FaxNoList.Rows[j]["ComName"].ToString()))
                                     {
                                         comName = this.gd_FaxNoList.Rows[j]["ComName"].ToString();

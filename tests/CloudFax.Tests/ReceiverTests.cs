@@ -113,6 +113,8 @@ namespace CloudFax.Tests
                 App.Click(r, "btn_Add_Click");
                 Assert.Equal(new[] { "031-999-0002", "02-7000-0001", "02-7000-0009", "02-7000-0002", "032-000-0001", "032-000-0002" },
                     Column(recv, "FaxNo").Where(x => x != ""));
+                // A partner's own fax takes no person from the partner before it (가나다's manager 강담당).
+                Assert.Equal("", Column(recv, "UserName")[Column(recv, "FaxNo").IndexOf("032-000-0001")]);
 
                 ClickCell(recv, 1, 0);        // remove the contact again
                 App.Click(r, "btn_Remove_Click");
