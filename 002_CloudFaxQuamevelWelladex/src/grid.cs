@@ -156,6 +156,8 @@ namespace CloudFax.Quamevel.Welladex {
             }
         }
 
+        private CheckBox headerCheckBox;
+
         private void dataGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e) {
             if (e.ColumnIndex == 0 && e.RowIndex == -1) {
                 e.PaintBackground(e.ClipBounds, false);
@@ -169,14 +171,17 @@ namespace CloudFax.Quamevel.Welladex {
                 pt.X += offsetX;
                 pt.Y += offsetY;
 
-                // A fresh header checkbox is built on each header paint; clearing the grid's child
-                // controls first keeps only one.
-                CheckBox cb = new CheckBox();
-                cb.Size = new Size(chkWidth, chkHeight);
-                cb.Location = pt;
-                cb.CheckedChanged += new EventHandler(dataGridView_CheckedChanged);
-                ((DataGridView)sender).Controls.Clear();
-                ((DataGridView)sender).Controls.Add(cb);
+                // The header checkbox is built on the first header paint and only moved on later
+                // ones; clearing the grid's child controls first keeps only one.
+                if (headerCheckBox == null) {
+                    CheckBox cb = new CheckBox();
+                    cb.Size = new Size(chkWidth, chkHeight);
+                    cb.CheckedChanged += new EventHandler(dataGridView_CheckedChanged);
+                    ((DataGridView)sender).Controls.Clear();
+                    ((DataGridView)sender).Controls.Add(cb);
+                    headerCheckBox = cb;
+                }
+                headerCheckBox.Location = pt;
 
                 // Skips the default header drawing, which would paint over the box.
                 e.Handled = true;
