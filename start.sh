@@ -9,7 +9,7 @@ ROOT="$PWD"
 EXE_DIR="$ROOT/002_CloudFaxQuamevelWelladex/bin/Debug/net48"
 export SystemDrive="${CLOUDFAX_DATA:-$ROOT/.data}"
 export MONO_IOMAP=all
-# The program reads dates in the Korean Windows layout (yyyy-MM-dd, the reservation time in MainForm.6.cs).
+# The program reads dates in the Korean Windows layout (yyyy-MM-dd, the reservation time in MainForm.SendButtons.cs).
 export LANG=ko_KR.UTF-8
 mkdir -p "$SystemDrive/CloudFax/Temp"
 cp stubs/tools/bin/Debug/net48/FaxTools.exe "$SystemDrive/FaxUpdater.exe"   # the updater stand-in, as build.sh places it
