@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT="$PWD"
-EXE_DIR="$ROOT/002_CloudFaxQuamevelWelladex/bin/Debug/net48"
+EXE_DIR="$ROOT/CloudFax.Quamevel.Welladex/bin/Debug/net48"
 TEST_DIR="$ROOT/tests/CloudFax.Tests/bin/Debug/net48"
 DATA_DIR="${CLOUDFAX_DATA:-$ROOT/.data}"   # %SystemDrive% of the program
 

@@ -6,7 +6,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT="$PWD"
-EXE_DIR="$ROOT/002_CloudFaxQuamevelWelladex/bin/Debug/net48"
+EXE_DIR="$ROOT/CloudFax.Quamevel.Welladex/bin/Debug/net48"
 export SystemDrive="${CLOUDFAX_DATA:-$ROOT/.data}"
 export MONO_IOMAP=all
 # The program reads dates in the Korean Windows layout (yyyy-MM-dd, the reservation time in MainForm.SendButtons.cs).
