@@ -157,36 +157,36 @@ namespace CloudFax.Quamevel.Welladex
             // gives (900-738)/900 = 0.18. At 738 px it is 0, and below that it turns negative.
             float var_height = (float)(this.ClientSize.Height - 738)/(float)this.ClientSize.Height;
 
-            int int_1 = 0;
-            int int_2 = 0;
-            int int_3 = 0;
-            int int_4 = 0;
-            int int_9 = 0;
+            int intColumnWidth1 = 0;
+            int intColumnWidth2 = 0;
+            int intColumnWidth3 = 0;
+            int intColumnWidth4 = 0;
+            int intSpareWidth = 0;
 
 
             // Base column widths are set for a 1020 px wide layout and scaled by var_width, e.g.
             // at 1530 px, 190 * 1.5 = 285.
-            int_1 = (int)(190 * var_width);
-            int_2 = (int)(193 * var_width);
-            int_3 = (int)(193 * var_width);
-            int_4 = (int)(193 * var_width);
+            intColumnWidth1 = (int)(190 * var_width);
+            intColumnWidth2 = (int)(193 * var_width);
+            intColumnWidth3 = (int)(193 * var_width);
+            intColumnWidth4 = (int)(193 * var_width);
 
             // This is the usable width to the right of the receiver grid, keeping a 44 px right
             // margin.
-            int var_int = this.ClientSize.Width - (44 + this.gd_Receiver.Location.X);
-            // int_9 is the width left over after the four scaled columns and a 35 px gap. It is
-            // shared evenly across the columns below and can be negative when the window is
+            int var_usableWidth = this.ClientSize.Width - (44 + this.gd_Receiver.Location.X);
+            // intSpareWidth is the width left over after the four scaled columns and a 35 px gap.
+            // It is shared evenly across the columns below and can be negative when the window is
             // narrow.
-            int_9 = (var_int - (int_1 + int_2 + int_3 + int_4))-35;
+            intSpareWidth = (var_usableWidth - (intColumnWidth1 + intColumnWidth2 + intColumnWidth3 + intColumnWidth4))-35;
 
             // The last column gets 3 px extra to absorb the leftover from the integer division
-            // int_9/4.
+            // intSpareWidth/4.
             int[] arrInt = new int[4] 
                                         {
-                                            (int_1 + (int_9/4))
-                                            , (int_2 + (int_9/4))
-                                            , (int_3 + (int_9/4))
-                                            , (int_4 + (int_9/4) + 3)
+                                            (intColumnWidth1 + (intSpareWidth/4))
+                                            , (intColumnWidth2 + (intSpareWidth/4))
+                                            , (intColumnWidth3 + (intSpareWidth/4))
+                                            , (intColumnWidth4 + (intSpareWidth/4) + 3)
                                         };
 
             // 받는 사람 그리드 개체 리사이징
@@ -199,11 +199,11 @@ namespace CloudFax.Quamevel.Welladex
             AddressGridResizing(var_width, var_height);
 
             // 자동 구성 Combo Width 조정
-            pn_BookMarkList.Width = var_int - 35;
-            pn_BookMarkList.pn_TopBack.Width = var_int - 35;
-            pn_BookMarkList.pn_Top.Width = var_int - 37;
-            pn_BookMarkList.pn_Bottom.Width = var_int - 37;
-            pn_BookMarkList.lv_BookMark.Width = var_int - 37;
+            pn_BookMarkList.Width = var_usableWidth - 35;
+            pn_BookMarkList.pn_TopBack.Width = var_usableWidth - 35;
+            pn_BookMarkList.pn_Top.Width = var_usableWidth - 37;
+            pn_BookMarkList.pn_Bottom.Width = var_usableWidth - 37;
+            pn_BookMarkList.lv_BookMark.Width = var_usableWidth - 37;
 
             // arrInt has exactly four entries, so the bookmark list view must have no more than
             // four columns, or this loop throws.
