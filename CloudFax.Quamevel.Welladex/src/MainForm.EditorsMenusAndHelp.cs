@@ -70,10 +70,10 @@ public partial class MainForm : Form
 
 	private void txt_box_FaxSubject_TextChange(object sender, EventArgs e)
 	{
-		int num = 0;
-		int num2 = 0;
-		string text = string.Empty;
-		string[] array = null;
+		int intMatchCnt = 0;
+		int intNextIdx = 0;
+		string strTyped = string.Empty;
+		string[] arrMatches = null;
 		try
 		{
 			// While _frmTimeValid exists, typing shows no suggestions; the same check gates the
@@ -82,40 +82,40 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			text = txt_box_FaxSubject.textBox1.Text;
-			if (!text.Equals(""))
+			strTyped = txt_box_FaxSubject.textBox1.Text;
+			if (!strTyped.Equals(""))
 			{
 				// Sized for every subject, so slots after the last match stay null; whatever reads
 				// Subject has to stop at the first null.
-				array = new string[_FaxSubjectList.Length];
+				arrMatches = new string[_FaxSubjectList.Length];
 				for (int i = 0; i < _FaxSubjectList.Length; i++)
 				{
 					// The typed text is escaped, so characters such as "(" or "." match literally;
 					// this is a case-insensitive substring test, not a pattern.
-					if (Regex.IsMatch(_FaxSubjectList[i].ToString(), Regex.Escape(text), RegexOptions.IgnoreCase))
+					if (Regex.IsMatch(_FaxSubjectList[i].ToString(), Regex.Escape(strTyped), RegexOptions.IgnoreCase))
 					{
-						array[num2++] = _FaxSubjectList[i].ToString();
-						num++;
+						arrMatches[intNextIdx++] = _FaxSubjectList[i].ToString();
+						intMatchCnt++;
 					}
 				}
-				if (num > 0)
+				if (intMatchCnt > 0)
 				{
 					StringBuilder stringBuilder = new StringBuilder();
-					stringBuilder.Append(text);
-					if (num < 5)
+					stringBuilder.Append(strTyped);
+					if (intMatchCnt < 5)
 					{
 						// Panel height shrinks by 20 for each match below five: one match gives a
 						// list of 98 - 4*20 = 18 and a panel of 100 - 4*20 = 20. The list stays
 						// two pixels shorter than its panel.
-						pn_SubjectList.lv_Subject.Height = 98 - (5 - num) * 20;
-						pn_SubjectList.Height = 100 - (5 - num) * 20;
+						pn_SubjectList.lv_Subject.Height = 98 - (5 - intMatchCnt) * 20;
+						pn_SubjectList.Height = 100 - (5 - intMatchCnt) * 20;
 					}
 					else
 					{
 						pn_SubjectList.lv_Subject.Height = 98;
 						pn_SubjectList.Height = 100;
 					}
-					pn_SubjectList.Subject = array;
+					pn_SubjectList.Subject = arrMatches;
 					pn_SubjectList.SubjectColumnWidth = txt_box_FaxSubject.Width - 20;
 					pn_SubjectList.Visible = true;
 				}
@@ -260,8 +260,8 @@ public partial class MainForm : Form
 			{
 				// Hit range is the cell image centred horizontally in the cell: a 100-wide cell at
 				// X 200 with a 16-wide image gives 242 < e.X < 258. Both ends are exclusive.
-				int num = cellRect.Location.X + (cellRect.Size.Width - ((C1FlexGrid)sender).GetCellImage(mouseRow, mouseCol).Size.Width) / 2;
-				int num2 = num + ((C1FlexGrid)sender).GetCellImage(mouseRow, mouseCol).Size.Width;
+				int intImageLeft = cellRect.Location.X + (cellRect.Size.Width - ((C1FlexGrid)sender).GetCellImage(mouseRow, mouseCol).Size.Width) / 2;
+				int intImageRight = intImageLeft + ((C1FlexGrid)sender).GetCellImage(mouseRow, mouseCol).Size.Width;
 				// Only columns 3, 4 and 5 set a cursor; other columns with an image keep whatever
 				// cursor was last set.
 				switch (mouseCol)
@@ -275,7 +275,7 @@ public partial class MainForm : Form
 							// here and in column 5.
 							if (gd_File.Rows[mouseRow]["FileName"].ToString().Equals(_strCoverName))
 							{
-								if (num < e.X && e.X < num2)
+								if (intImageLeft < e.X && e.X < intImageRight)
 								{
 									((C1FlexGrid)sender).Cursor = Cursors.Hand;
 								}
@@ -284,7 +284,7 @@ public partial class MainForm : Form
 									((C1FlexGrid)sender).Cursor = Cursors.Default;
 								}
 							}
-							else if (num < e.X && e.X < num2)
+							else if (intImageLeft < e.X && e.X < intImageRight)
 							{
 								((C1FlexGrid)sender).Cursor = Cursors.Hand;
 							}
@@ -304,7 +304,7 @@ public partial class MainForm : Form
 					{
 						if (gd_File.Rows[mouseRow]["FileName"] != null)
 						{
-							if (num < e.X && e.X < num2)
+							if (intImageLeft < e.X && e.X < intImageRight)
 							{
 								((C1FlexGrid)sender).Cursor = Cursors.Hand;
 							}
@@ -326,7 +326,7 @@ public partial class MainForm : Form
 						{
 							if (gd_File.Rows[mouseRow]["FileName"].ToString().Equals(_strCoverName))
 							{
-								if (num < e.X && e.X < num2)
+								if (intImageLeft < e.X && e.X < intImageRight)
 								{
 									((C1FlexGrid)sender).Cursor = Cursors.Hand;
 								}
@@ -335,7 +335,7 @@ public partial class MainForm : Form
 									((C1FlexGrid)sender).Cursor = Cursors.Default;
 								}
 							}
-							else if (num < e.X && e.X < num2)
+							else if (intImageLeft < e.X && e.X < intImageRight)
 							{
 								((C1FlexGrid)sender).Cursor = Cursors.Hand;
 							}
@@ -419,7 +419,7 @@ public partial class MainForm : Form
 	private void pb_Logout_Click(object sender, EventArgs e)
 	{
 		FaxPopUp faxPopUp = new FaxPopUp();
-		string text = string.Empty;
+		string strQuestion = string.Empty;
 		try
 		{
 			if (_frmTimeValid != null)
@@ -434,8 +434,8 @@ public partial class MainForm : Form
 			{
 				pn_SubjectList.Visible = false;
 			}
-			text = "로그아웃 하시겠습니까?";
-			faxPopUp.ShowLogOutPopUp(this, text);
+			strQuestion = "로그아웃 하시겠습니까?";
+			faxPopUp.ShowLogOutPopUp(this, strQuestion);
 		}
 		catch (Exception ex)
 		{
@@ -473,7 +473,7 @@ public partial class MainForm : Form
 
 	private void menu_02_Click(object sender, EventArgs e)
 	{
-		string text2 = string.Empty;
+		string strQuestion = string.Empty;
 		FaxPopUp faxPopUp = new FaxPopUp();
 		try
 		{
@@ -502,8 +502,8 @@ public partial class MainForm : Form
 			}
 			// The logout prompt appears whether or not the window was minimized; only the reset
 			// depends on that.
-			text2 = "로그아웃 하시겠습니까?";
-			faxPopUp.ShowLogOutPopUp(this, text2);
+			strQuestion = "로그아웃 하시겠습니까?";
+			faxPopUp.ShowLogOutPopUp(this, strQuestion);
 		}
 		catch (Exception ex)
 		{
@@ -518,9 +518,9 @@ public partial class MainForm : Form
 	{
 		try
 		{
-			string text = string.Empty;
-			text = "프로그램을 종료하시겠습니까?";
-			new FaxPopUp().ShowExitPopUp(this, text);
+			string strQuestion = string.Empty;
+			strQuestion = "프로그램을 종료하시겠습니까?";
+			new FaxPopUp().ShowExitPopUp(this, strQuestion);
 		}
 		catch (Exception ex)
 		{
@@ -556,7 +556,7 @@ public partial class MainForm : Form
 
 	private void gd_File_DragDrop(object sender, ElevatedDragDropArgs e)
 	{
-		bool flag = false;
+		bool blnRejected = false;
 		try
 		{
 			// Drops aimed at another window's handle are ignored.
@@ -576,10 +576,10 @@ public partial class MainForm : Form
 				}
 				else
 				{
-					flag = true;
+					blnRejected = true;
 				}
 			}
-			if (flag)
+			if (blnRejected)
 			{
 				FaxPopUp faxPopUp = new FaxPopUp();
 				faxPopUp.ShowFileUploadErrorPopUp(this);
@@ -716,43 +716,43 @@ public partial class MainForm : Form
 
 	private void combobox1_DropDown(object sender, EventArgs e)
 	{
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
-		int num4 = 0;
-		int num5 = 0;
-		int num6 = 0;
-		int num7 = 0;
-		int num8 = int.MaxValue;
+		int intColon = 0;
+		int intHour = 0;
+		int intMinute = 0;
+		int intItemHour = 0;
+		int intItemMinute = 0;
+		int intNearestIdx = 0;
+		int intSeconds = 0;
+		int intNearestSeconds = int.MaxValue;
 		try
 		{
-			string text2 = cb_TimePicker.SelectedText;
+			string strSelected = cb_TimePicker.SelectedText;
 			// SelectedText is parsed as "HH:mm" around its first colon; text with no colon, or
 			// with fewer than two digits before it, throws and the catch only logs it, leaving the
 			// selection unchanged.
-			num = text2.IndexOf(":");
-			num2 = Convert.ToInt32(text2.Substring(num - 2, 2));
-			num3 = Convert.ToInt32(text2.Substring(num + 1, 2));
-			DateTime dateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, num2, num3, 0);
+			intColon = strSelected.IndexOf(":");
+			intHour = Convert.ToInt32(strSelected.Substring(intColon - 2, 2));
+			intMinute = Convert.ToInt32(strSelected.Substring(intColon + 1, 2));
+			DateTime dateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, intHour, intMinute, 0);
 			for (int i = 0; i < cb_TimePicker.lv_Items.Items.Count; i++)
 			{
-				num = cb_TimePicker.lv_Items.Items[i].Text.IndexOf(":");
-				num4 = Convert.ToInt32(cb_TimePicker.lv_Items.Items[i].Text.Substring(num - 2, 2));
-				num5 = Convert.ToInt32(cb_TimePicker.lv_Items.Items[i].Text.Substring(num + 1, 2));
+				intColon = cb_TimePicker.lv_Items.Items[i].Text.IndexOf(":");
+				intItemHour = Convert.ToInt32(cb_TimePicker.lv_Items.Items[i].Text.Substring(intColon - 2, 2));
+				intItemMinute = Convert.ToInt32(cb_TimePicker.lv_Items.Items[i].Text.Substring(intColon + 1, 2));
 				// Both times are placed on today's date, so only items later in the same day
 				// count; an item at or before the current selection gives zero or a negative span.
-				TimeSpan timeSpan = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, num4, num5, 0) - dateTime;
-				num7 = Convert.ToInt32(timeSpan.TotalSeconds);
+				TimeSpan timeSpan = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, intItemHour, intItemMinute, 0) - dateTime;
+				intSeconds = Convert.ToInt32(timeSpan.TotalSeconds);
 				// Picks the nearest strictly later item, starting from int.MaxValue; ">=" makes
 				// the last of several equal gaps win. When no item is later, index 0 stays
 				// selected.
-				if (num7 > 0 && num8 >= num7)
+				if (intSeconds > 0 && intNearestSeconds >= intSeconds)
 				{
-					num8 = num7;
-					num6 = i;
+					intNearestSeconds = intSeconds;
+					intNearestIdx = i;
 				}
 			}
-			cb_TimePicker.SelectedIndex = num6;
+			cb_TimePicker.SelectedIndex = intNearestIdx;
 		}
 		catch (Exception ex)
 		{

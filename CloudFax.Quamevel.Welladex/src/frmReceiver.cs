@@ -218,7 +218,7 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         public int AddressListInsertBySearch(string strSearchText)
         {
-            int num;
+            int nResult;
             try
             {
                 RecvInfo info = null;
@@ -243,7 +243,7 @@ namespace CloudFax.Quamevel.Welladex
                         nRow++;
                     }
                 }
-                num = nRow;
+                nResult = nRow;
             }
             catch (Exception exception)
             {
@@ -251,9 +251,9 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     error.ErrorLogFileSave(exception);
                 }
-                num = -1;
+                nResult = -1;
             }
-            return num;
+            return nResult;
         }
         /// <summary>
         /// Sends the chosen receivers to the main form and restarts its thread. The window closes
@@ -308,7 +308,7 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         public int BookMarkListInsert()
         {
-            int num;
+            int nResult;
             try
             {
                 int nRow = 0;
@@ -328,7 +328,7 @@ namespace CloudFax.Quamevel.Welladex
                         nRow++;
                     }
                 }
-                num = nRow;
+                nResult = nRow;
             }
             catch (Exception exception)
             {
@@ -336,9 +336,9 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     error.ErrorLogFileSave(exception);
                 }
-                num = -1;
+                nResult = -1;
             }
-            return num;
+            return nResult;
         }
         /// <summary>
         /// Shared setup for gd_BookMark, repeated on each tab switch. Setting the row count to 1
@@ -352,8 +352,8 @@ namespace CloudFax.Quamevel.Welladex
             {
                 // The width rate is the form width over 1020 pixels, e.g. 0.5 for a 510-pixel
                 // form. 0x2e2 is 738, so the height rate is (Height - 738) / Height.
-                float num = base.Width / 1020f;
-                float num2 = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / 1020f;
+                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
                 this.gd_BookMark.Styles.Fixed.BackColor = Color.FromArgb(0xf6, 0xf6, 0xf6);
                 CellStyle highlight = this.gd_BookMark.Styles.Highlight;
                 highlight.Clear();
@@ -363,7 +363,7 @@ namespace CloudFax.Quamevel.Welladex
                 this.gd_BookMark.Rows.Count = 2;
                 this.gd_BookMark.Rows.DefaultSize = 0x1c;
                 this.gd_BookMark.Rows[0].Height = 0x1a;
-                this.BookMarkGridResizing(num, num2);
+                this.BookMarkGridResizing(nFormSizeWidthRate, nFormSizeHeightRate);
             }
             catch (Exception exception)
             {
@@ -380,31 +380,31 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         public void BookMarkGridResizing(float nFormSizeWidthRate, float nFormSizeHeightRate)
         {
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
-            int num4 = 0;
-            int num5 = 0;
-            int num6 = 4;
-            int num7 = 0;
+            int fax_width = 0;
+            int com_width = 0;
+            int user_width = 0;
+            int mobile_width = 0;
+            int var_width = 0;
+            int gd_width = 4;
+            int gridwidth = 0;
             try
             {
-                num = (int)(116f * nFormSizeWidthRate);
-                num2 = (int)(61f * nFormSizeWidthRate);
-                num3 = (int)(116f * nFormSizeWidthRate);
-                num4 = (int)(116f * nFormSizeWidthRate);
+                fax_width = (int)(116f * nFormSizeWidthRate);
+                com_width = (int)(61f * nFormSizeWidthRate);
+                user_width = (int)(116f * nFormSizeWidthRate);
+                mobile_width = (int)(116f * nFormSizeWidthRate);
                 int width = this.gd_BookMark.Width;
-                num5 = (width - (((num2 + num) + num3) + num4)) - 0x23;
-                int[] columns = new int[] { num + (num5 / num6), num2 + (num5 / num6), num3 + (num5 / num6), num4 + (num5 / num6) };
+                var_width = (width - (((com_width + fax_width) + user_width) + mobile_width)) - 0x23;
+                int[] columns = new int[] { fax_width + (var_width / gd_width), com_width + (var_width / gd_width), user_width + (var_width / gd_width), mobile_width + (var_width / gd_width) };
                 for (int i = 0; i < columns.Length; i++)
                 {
-                    num7 += columns[i];
+                    gridwidth += columns[i];
                 }
                 // The last column takes up the rounding gap so the columns add up to the grid
                 // width less 34. Example at rate 1.0 on the 444-pixel grid: the base widths sum to
                 // 409, the spare 444 - 409 - 35 is 0, and the columns sum to 409. The last column
                 // becomes 116 + (410 - 409) = 117.
-                if (num7 != width)
+                if (gridwidth != width)
                 {
                     // Rows overflow the grid height, so the vertical scrollbar is showing, and 17
                     // more pixels come off the last column. With the designer height of 508 this
@@ -412,13 +412,13 @@ namespace CloudFax.Quamevel.Welladex
                     // not.
                     if (this.gd_BookMark.Height < (((this.gd_BookMark.Rows.Count - 1) * 0x1c) + 0x1a))
                     {
-                        columns[3] = (num4 + (num5 / num6)) + ((width - 0x22) - num7);
+                        columns[3] = (mobile_width + (var_width / gd_width)) + ((width - 0x22) - gridwidth);
                         // With the scrollbar, the 117-pixel example column becomes 100.
                         columns[3] -= 0x11;
                     }
                     else
                     {
-                        columns[3] = (num4 + (num5 / num6)) + ((width - 0x22) - num7);
+                        columns[3] = (mobile_width + (var_width / gd_width)) + ((width - 0x22) - gridwidth);
                     }
                 }
                 this._form.SetColumnWith(this.gd_BookMark, columns, width);
@@ -540,10 +540,10 @@ namespace CloudFax.Quamevel.Welladex
                         // Unticking removes this company's entries by key.
                         for (int i = 0; i < this._CheckedTradeList.Count; i++)
                         {
-                            RecvInfo info2 = this._CheckedTradeList[i];
-                            if (info2.CompanyKey.Equals(this.gd_Trade.Rows[r]["CompanyKey"]))
+                            RecvInfo checkedInfo = this._CheckedTradeList[i];
+                            if (checkedInfo.CompanyKey.Equals(this.gd_Trade.Rows[r]["CompanyKey"]))
                             {
-                                this._CheckedTradeList.Remove(info2);
+                                this._CheckedTradeList.Remove(checkedInfo);
                             }
                         }
                         // Same one-or-other rule as ticking. Here the detail panel's check-all box
@@ -683,8 +683,8 @@ namespace CloudFax.Quamevel.Welladex
             string strSearchText = string.Empty;
             try
             {
-                float num = base.Width / 1020f;
-                float num2 = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / 1020f;
+                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
                 int nRow = 1;
                 if (this._intType == 1)
                 {
@@ -729,7 +729,7 @@ namespace CloudFax.Quamevel.Welladex
                     this.gd_Trade.Rows.Count = 1;
                     this.TradeListInsertBySearch(strSearchText);
                 }
-                this.BookMarkGridResizing(num, num2);
+                this.BookMarkGridResizing(nFormSizeWidthRate, nFormSizeHeightRate);
             }
             catch (Exception exception)
             {
@@ -777,8 +777,8 @@ namespace CloudFax.Quamevel.Welladex
             Dictionary<string, string> dicParam = new Dictionary<string, string>();
             try
             {
-                float num = base.Width / 1020f;
-                float num2 = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / 1020f;
+                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
                 param = "/contacts/list";
                 url = this._strWEBIP + param;
                 dicParam.Add("offsetNum", "0");
@@ -797,30 +797,30 @@ namespace CloudFax.Quamevel.Welladex
                     {
                         this.gd_BookMark.Rows.Count = 1;
                         this._AddressList.Clear();
-                        JObject obj3 = JObject.Parse(jObj["resultData"].ToString());
-                        JArray array = JArray.Parse(obj3["contactsList"].ToString());
-                        string strTotalCnt = obj3["totalCount"].ToString();
-                        for (int i = 0; i < array.Count; i++)
+                        JObject resultData = JObject.Parse(jObj["resultData"].ToString());
+                        JArray contactsList = JArray.Parse(resultData["contactsList"].ToString());
+                        string strTotalCnt = resultData["totalCount"].ToString();
+                        for (int i = 0; i < contactsList.Count; i++)
                         {
-                            JArray array2 = JArray.Parse(array[i]["phoneinfolist"].ToString());
+                            JArray phoneInfoList = JArray.Parse(contactsList[i]["phoneinfolist"].ToString());
                             info = new RecvInfo();
-                            info.UserName = array[i]["address_name"].ToString();
+                            info.UserName = contactsList[i]["address_name"].ToString();
                             // Only the first phone of type "004" is kept as FaxNo and the first of
                             // type "001" as MobileNo. Later phones of the same type are ignored.
-                            for (int j = 0; j < array2.Count; j++)
+                            for (int j = 0; j < phoneInfoList.Count; j++)
                             {
-                                if (array2[j]["phone_type"].ToString().Equals("004"))
+                                if (phoneInfoList[j]["phone_type"].ToString().Equals("004"))
                                 {
                                     if (!blnFaxNo)
                                     {
-                                        info.FaxNo = array2[j]["phone_number"].ToString();
+                                        info.FaxNo = phoneInfoList[j]["phone_number"].ToString();
                                         blnFaxNo = true;
                                     }
                                     continue;
                                 }
-                                if (array2[j]["phone_type"].ToString().Equals("001") && !blnMobileNo)
+                                if (phoneInfoList[j]["phone_type"].ToString().Equals("001") && !blnMobileNo)
                                 {
-                                    info.MobileNo = array2[j]["phone_number"].ToString();
+                                    info.MobileNo = phoneInfoList[j]["phone_number"].ToString();
                                     blnMobileNo = true;
                                 }
                             }
@@ -831,7 +831,7 @@ namespace CloudFax.Quamevel.Welladex
                             this._AddressList.Add(info);
                         }
                         this.AddressListInsert();
-                        this.BookMarkGridResizing(num, num2);
+                        this.BookMarkGridResizing(nFormSizeWidthRate, nFormSizeHeightRate);
                     }
                 }
                 else if (faxNo.Equals("401"))
@@ -875,7 +875,7 @@ namespace CloudFax.Quamevel.Welladex
             JObject jPostJson = new JObject();
             bool blnFaxNo = false;
             bool blnMobileNo = false;
-            JArray array;
+            JArray resultList;
             try
             {
                 if (intType == 1)
@@ -895,28 +895,28 @@ namespace CloudFax.Quamevel.Welladex
                         JObject jObj = JObject.Parse(responseData);
                         if (jObj["resultCode"].ToString().Equals("200"))
                         {
-                            JObject obj3 = JObject.Parse(jObj["resultData"].ToString());
-                            array = JArray.Parse(obj3["contactsList"].ToString());
-                            string strTotalCnt = obj3["totalCount"].ToString();
-                            for (int i = 0; i < array.Count; i++)
+                            JObject resultData = JObject.Parse(jObj["resultData"].ToString());
+                            resultList = JArray.Parse(resultData["contactsList"].ToString());
+                            string strTotalCnt = resultData["totalCount"].ToString();
+                            for (int i = 0; i < resultList.Count; i++)
                             {
-                                JArray array2 = JArray.Parse(array[i]["phoneinfolist"].ToString());
+                                JArray phoneInfoList = JArray.Parse(resultList[i]["phoneinfolist"].ToString());
                                 info = new RecvInfo();
-                                info.UserName = array[i]["address_name"].ToString();
-                                for (int j = 0; j < array2.Count; j++)
+                                info.UserName = resultList[i]["address_name"].ToString();
+                                for (int j = 0; j < phoneInfoList.Count; j++)
                                 {
-                                    if (array2[j]["phone_type"].ToString().Equals("004"))
+                                    if (phoneInfoList[j]["phone_type"].ToString().Equals("004"))
                                     {
                                         if (!blnFaxNo)
                                         {
-                                            info.FaxNo = array2[j]["phone_number"].ToString();
+                                            info.FaxNo = phoneInfoList[j]["phone_number"].ToString();
                                             blnFaxNo = true;
                                         }
                                         continue;
                                     }
-                                    if (array2[j]["phone_type"].ToString().Equals("001") && !blnMobileNo)
+                                    if (phoneInfoList[j]["phone_type"].ToString().Equals("001") && !blnMobileNo)
                                     {
-                                        info.MobileNo = array2[j]["phone_number"].ToString();
+                                        info.MobileNo = phoneInfoList[j]["phone_number"].ToString();
                                         blnMobileNo = true;
                                     }
                                 }
@@ -954,32 +954,32 @@ namespace CloudFax.Quamevel.Welladex
                         JObject jObj = JObject.Parse(responseData);
                         if (jObj["resultCode"].ToString().Equals("200"))
                         {
-                            JObject obj3 = JObject.Parse(jObj["resultData"].ToString());
-                            array = JArray.Parse(obj3["companyTradeList"].ToString());
-                            string strTotalCnt = obj3["totalRecordCount"].ToString();
-                            for (int i = 0; i < array.Count; i++)
+                            JObject resultData = JObject.Parse(jObj["resultData"].ToString());
+                            resultList = JArray.Parse(resultData["companyTradeList"].ToString());
+                            string strTotalCnt = resultData["totalRecordCount"].ToString();
+                            for (int i = 0; i < resultList.Count; i++)
                             {
-                                JArray array2 = JArray.Parse(array[i]["contact_list"].ToString());
-                                JArray array3 = JArray.Parse(array[i]["trade_manager_list"].ToString());
+                                JArray contactList = JArray.Parse(resultList[i]["contact_list"].ToString());
+                                JArray managerList = JArray.Parse(resultList[i]["trade_manager_list"].ToString());
                                 tradeUserName = string.Empty;
                                 // The manager flagged "T" in is_primary_manager gives the name for
                                 // this company's entries. If several are flagged, the last wins.
-                                for (int k = 0; k < array3.Count; k++)
+                                for (int k = 0; k < managerList.Count; k++)
                                 {
-                                    if (array3[k]["is_primary_manager"].ToString().Equals("T"))
+                                    if (managerList[k]["is_primary_manager"].ToString().Equals("T"))
                                     {
-                                        tradeUserName = array3[k]["manager_name"].ToString();
+                                        tradeUserName = managerList[k]["manager_name"].ToString();
                                     }
                                 }
                                 // Each contact with type "006" or label 팩스번호 becomes its own
                                 // entry.
-                                for (int j = 0; j < array2.Count; j++)
+                                for (int j = 0; j < contactList.Count; j++)
                                 {
-                                    if (array2[j]["contact_type"].ToString().Equals("006") || array2[j]["contact_label"].ToString().Equals("팩스번호"))
+                                    if (contactList[j]["contact_type"].ToString().Equals("006") || contactList[j]["contact_label"].ToString().Equals("팩스번호"))
                                     {
                                         info = new RecvInfo();
-                                        info.FaxNo = array2[j]["contact"].ToString();
-                                        info.ComName = array[i]["trade_name"].ToString();
+                                        info.FaxNo = contactList[j]["contact"].ToString();
+                                        info.ComName = resultList[i]["trade_name"].ToString();
                                         info.UserName = tradeUserName;
                                         lock (this._BookMarkList)
                                         {
@@ -990,13 +990,13 @@ namespace CloudFax.Quamevel.Welladex
                                 // The company's trade_fax is added as a further entry, with
                                 // trade_tel as its mobile number, even if the same number came
                                 // from the contact list.
-                                if (!string.IsNullOrEmpty(array[i]["trade_fax"].ToString()))
+                                if (!string.IsNullOrEmpty(resultList[i]["trade_fax"].ToString()))
                                 {
                                     info = new RecvInfo();
-                                    info.FaxNo = array[i]["trade_fax"].ToString();
-                                    info.ComName = array[i]["trade_name"].ToString();
+                                    info.FaxNo = resultList[i]["trade_fax"].ToString();
+                                    info.ComName = resultList[i]["trade_name"].ToString();
                                     info.UserName = tradeUserName;
-                                    info.MobileNo = array[i]["trade_tel"].ToString();
+                                    info.MobileNo = resultList[i]["trade_tel"].ToString();
                                     lock (this._BookMarkList)
                                     {
                                         this._BookMarkList.Add(info);
@@ -1024,8 +1024,8 @@ namespace CloudFax.Quamevel.Welladex
         {
             try
             {
-                float num = base.Width / 1020f;
-                float num2 = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / 1020f;
+                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
                 // Cleared once here because each LoadAllBookMarkList call only appends.
                 this._BookMarkList.Clear();
                 List<Task> tasks = new List<Task>();
@@ -1042,7 +1042,7 @@ namespace CloudFax.Quamevel.Welladex
                     this.gd_BookMark.Rows.Count = 2;
                     this.BookMarkListInsert();
                 }
-                this.BookMarkGridResizing(num, num2);
+                this.BookMarkGridResizing(nFormSizeWidthRate, nFormSizeHeightRate);
             }
             catch (Exception exception)
             {
@@ -1127,8 +1127,8 @@ namespace CloudFax.Quamevel.Welladex
                     JObject jObj = JObject.Parse(responseData);
                     if (jObj["resultCode"].ToString().Equals("200"))
                     {
-                        JArray array = JArray.Parse(jObj["resultData"].ToString());
-                        for (int i = 0; i < array.Count; i++)
+                        JArray recentList = JArray.Parse(jObj["resultData"].ToString());
+                        for (int i = 0; i < recentList.Count; i++)
                         {
                             // Grows one row at a time, so n entries end with n + 1 rows: 3 entries
                             // give 4.
@@ -1136,10 +1136,10 @@ namespace CloudFax.Quamevel.Welladex
                             {
                                 this.gd_BookMark.Rows.Add(1);
                             }
-                            this.gd_BookMark.Rows[i + 1]["FaxNo"] = !string.IsNullOrEmpty(array[i]["faxno"].ToString()) ? array[i]["faxno"].ToString().AddDash() : "";
-                            this.gd_BookMark.Rows[i + 1]["MobileNo"] = !string.IsNullOrEmpty(array[i]["mobileno"].ToString()) ? array[i]["mobileno"].ToString().AddDash() : "";
-                            this.gd_BookMark.Rows[i + 1]["UserName"] = !string.IsNullOrEmpty(array[i]["username"].ToString()) ? HttpUtility.UrlDecode(array[i]["username"].ToString()) : "";
-                            this.gd_BookMark.Rows[i + 1]["ComName"] = !string.IsNullOrEmpty(array[i]["comname"].ToString()) ? HttpUtility.UrlDecode(array[i]["comname"].ToString()) : "";
+                            this.gd_BookMark.Rows[i + 1]["FaxNo"] = !string.IsNullOrEmpty(recentList[i]["faxno"].ToString()) ? recentList[i]["faxno"].ToString().AddDash() : "";
+                            this.gd_BookMark.Rows[i + 1]["MobileNo"] = !string.IsNullOrEmpty(recentList[i]["mobileno"].ToString()) ? recentList[i]["mobileno"].ToString().AddDash() : "";
+                            this.gd_BookMark.Rows[i + 1]["UserName"] = !string.IsNullOrEmpty(recentList[i]["username"].ToString()) ? HttpUtility.UrlDecode(recentList[i]["username"].ToString()) : "";
+                            this.gd_BookMark.Rows[i + 1]["ComName"] = !string.IsNullOrEmpty(recentList[i]["comname"].ToString()) ? HttpUtility.UrlDecode(recentList[i]["comname"].ToString()) : "";
                         }
                     }
                 }
@@ -1198,8 +1198,8 @@ namespace CloudFax.Quamevel.Welladex
                         JObject jObj = JObject.Parse(responseData);
                         if (jObj["resultCode"].ToString().Equals("200"))
                         {
-                            JObject obj3 = JObject.Parse(jObj["resultData"].ToString());
-                            JObject tradeDetail = JObject.Parse(obj3["tradeDetail"].ToString());
+                            JObject resultData = JObject.Parse(jObj["resultData"].ToString());
+                            JObject tradeDetail = JObject.Parse(resultData["tradeDetail"].ToString());
                             JArray contactList = JArray.Parse(tradeDetail["contact_list"].ToString());
                             JArray managerList = JArray.Parse(tradeDetail["trade_manager_list"].ToString());
                             string defaultFaxNo = tradeDetail["trade_fax"].ToString();
@@ -1323,14 +1323,14 @@ namespace CloudFax.Quamevel.Welladex
                     JObject jObj = JObject.Parse(responseData);
                     if (jObj["resultCode"].ToString().Equals("200"))
                     {
-                        JObject obj3 = JObject.Parse(jObj["resultData"].ToString());
-                        JArray array = JArray.Parse(obj3["companyTradeList"].ToString());
-                        for (int i = 0; i < array.Count; i++)
+                        JObject resultData = JObject.Parse(jObj["resultData"].ToString());
+                        JArray tradeList = JArray.Parse(resultData["companyTradeList"].ToString());
+                        for (int i = 0; i < tradeList.Count; i++)
                         {
-                            JArray contactList = JArray.Parse(array[i]["contact_list"].ToString());
-                            JArray managerList = JArray.Parse(array[i]["trade_manager_list"].ToString());
-                            strCompanyName = array[i]["trade_name"].ToString();
-                            strDefaultNo = array[i]["trade_fax"].ToString();
+                            JArray contactList = JArray.Parse(tradeList[i]["contact_list"].ToString());
+                            JArray managerList = JArray.Parse(tradeList[i]["trade_manager_list"].ToString());
+                            strCompanyName = tradeList[i]["trade_name"].ToString();
+                            strDefaultNo = tradeList[i]["trade_fax"].ToString();
                             userName = string.Empty;
                             mobileNo = string.Empty;
                             for (int j = 0; j < contactList.Count; j++)
@@ -1566,8 +1566,8 @@ namespace CloudFax.Quamevel.Welladex
             JObject jPostJson = null;
             try
             {
-                float num = base.Width / 1020f;
-                float num2 = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / 1020f;
+                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
                 param = "/accounts/service/trade/list";
                 url = this._strWEBIP + param;
                 jPostJson = new JObject();
@@ -1582,20 +1582,20 @@ namespace CloudFax.Quamevel.Welladex
                     if (jObj["resultCode"].ToString().Equals("200"))
                     {
                         this._TradeList.Clear();
-                        JObject obj3 = JObject.Parse(jObj["resultData"].ToString());
-                        JArray array = JArray.Parse(obj3["companyTradeList"].ToString());
-                        for (int i = 0; i < array.Count; i++)
+                        JObject resultData = JObject.Parse(jObj["resultData"].ToString());
+                        JArray tradeList = JArray.Parse(resultData["companyTradeList"].ToString());
+                        for (int i = 0; i < tradeList.Count; i++)
                         {
                             info = new RecvInfo();
-                            info.CompanyKey = array[i]["trade_connect_key"].ToString();
-                            info.ComName = array[i]["trade_name"].ToString();
-                            info.CompanyType = array[i]["company_type"].ToString();
+                            info.CompanyKey = tradeList[i]["trade_connect_key"].ToString();
+                            info.ComName = tradeList[i]["trade_name"].ToString();
+                            info.CompanyType = tradeList[i]["company_type"].ToString();
                             this._TradeList.Add(info);
                         }
                         // true skips the detail load here; LoadTradeList does it after this
                         // returns.
                         this.TradeListInsert(true);
-                        this.TradeGridResizing(num, num2);
+                        this.TradeGridResizing(nFormSizeWidthRate, nFormSizeHeightRate);
                     }
                 }
                 else if (statusCode.Equals("401"))
@@ -1687,8 +1687,8 @@ namespace CloudFax.Quamevel.Welladex
         {
             try
             {
-                float num = base.Width / 1020f;
-                float num2 = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / 1020f;
+                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
                 this.gd_Trade.Styles.Fixed.BackColor = Color.FromArgb(0xf6, 0xf6, 0xf6);
                 CellStyle highlight = this.gd_Trade.Styles.Highlight;
                 highlight.Clear();
@@ -1698,7 +1698,7 @@ namespace CloudFax.Quamevel.Welladex
                 this.gd_Trade.Rows.DefaultSize = 0x20;
                 this.gd_Trade.Rows[0].Height = 0x1a;
                 this.gd_Trade.Location = new Point(0x22, this.pn_Trade_Header.Top);
-                this.TradeGridResizing(num, num2);
+                this.TradeGridResizing(nFormSizeWidthRate, nFormSizeHeightRate);
             }
             catch (Exception exception)
             {
@@ -1762,8 +1762,8 @@ namespace CloudFax.Quamevel.Welladex
         {
             try
             {
-                float num = base.Width / 1020f;
-                float num2 = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / 1020f;
+                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
                 this.gd_Receiver.SetCellCheck(0, 0, CheckEnum.Unchecked);
                 this.gd_Receiver.Styles.Fixed.BackColor = Color.FromArgb(0xf6, 0xf6, 0xf6);
                 CellStyle highlight = this.gd_Receiver.Styles.Highlight;
@@ -1774,7 +1774,7 @@ namespace CloudFax.Quamevel.Welladex
                 this.gd_Receiver.Rows.Count = 2;
                 this.gd_Receiver.Rows.DefaultSize = 0x1c;
                 this.gd_Receiver.Rows[0].Height = 0x1a;
-                this.ReceiverGridResizing(num, num2);
+                this.ReceiverGridResizing(nFormSizeWidthRate, nFormSizeHeightRate);
             }
             catch (Exception exception)
             {
@@ -1793,36 +1793,36 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         public void ReceiverGridResizing(float nFormSizeWidthRate, float nFormSizeHeightRate)
         {
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
-            int num4 = 0;
-            int num5 = 0;
-            int num6 = 4;
-            int num7 = 0;
+            int fax_width = 0;
+            int com_width = 0;
+            int user_width = 0;
+            int mobile_width = 0;
+            int var_width = 0;
+            int gd_width = 4;
+            int gridwidth = 0;
             try
             {
-                num = (int)(108f * nFormSizeWidthRate);
-                num2 = (int)(55f * nFormSizeWidthRate);
-                num3 = (int)(108f * nFormSizeWidthRate);
-                num4 = (int)(108f * nFormSizeWidthRate);
+                fax_width = (int)(108f * nFormSizeWidthRate);
+                com_width = (int)(55f * nFormSizeWidthRate);
+                user_width = (int)(108f * nFormSizeWidthRate);
+                mobile_width = (int)(108f * nFormSizeWidthRate);
                 int width = this.gd_Receiver.Width;
-                num5 = (width - (((num2 + num) + num3) + num4)) - 0x23;
-                int[] columns = new int[] { num + (num5 / num6), num2 + (num5 / num6), num3 + (num5 / num6), num4 + (num5 / num6) };
+                var_width = (width - (((com_width + fax_width) + user_width) + mobile_width)) - 0x23;
+                int[] columns = new int[] { fax_width + (var_width / gd_width), com_width + (var_width / gd_width), user_width + (var_width / gd_width), mobile_width + (var_width / gd_width) };
                 for (int i = 0; i < columns.Length; i++)
                 {
-                    num7 += columns[i];
+                    gridwidth += columns[i];
                 }
-                if (num7 != width)
+                if (gridwidth != width)
                 {
                     if (this.gd_Receiver.Height < (((this.gd_Receiver.Rows.Count - 1) * 0x1c) + 0x1a))
                     {
-                        columns[3] = (num4 + (num5 / num6)) + ((width - 0x22) - num7);
+                        columns[3] = (mobile_width + (var_width / gd_width)) + ((width - 0x22) - gridwidth);
                         columns[3] -= 0x11;
                     }
                     else
                     {
-                        columns[3] = (num4 + (num5 / num6)) + ((width - 0x22) - num7);
+                        columns[3] = (mobile_width + (var_width / gd_width)) + ((width - 0x22) - gridwidth);
                     }
                 }
                 this._form.SetColumnWith(this.gd_Receiver, columns, width);
@@ -1853,8 +1853,8 @@ namespace CloudFax.Quamevel.Welladex
             Dictionary<string, int> checkReceiverList = new Dictionary<string, int>();
             try
             {
-                float num = base.Width / 1020f;
-                float num2 = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / 1020f;
+                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
                 nRow = this.gd_Receiver.Rows.Count;
                 // Collects the fax numbers already in gd_Receiver, with dashes removed, as the
                 // duplicate set.
@@ -1951,7 +1951,7 @@ namespace CloudFax.Quamevel.Welladex
                         {
                             this.gd_Receiver.Rows.Add(2 - this.gd_Receiver.Rows.Count);
                         }
-                        this.ReceiverGridResizing(num, num2);
+                        this.ReceiverGridResizing(nFormSizeWidthRate, nFormSizeHeightRate);
                         if (blnDuplicated)
                         {
                             strMessage = "팩스번호가 중복되었습니다.";
@@ -2079,7 +2079,7 @@ namespace CloudFax.Quamevel.Welladex
                         {
                             this.gd_Receiver.Rows.Add(2 - this.gd_Receiver.Rows.Count);
                         }
-                        this.ReceiverGridResizing(num, num2);
+                        this.ReceiverGridResizing(nFormSizeWidthRate, nFormSizeHeightRate);
                         if (blnDuplicated)
                         {
                             strMessage = "팩스번호가 중복되었습니다.";
@@ -2328,15 +2328,15 @@ namespace CloudFax.Quamevel.Welladex
             StringBuilder builder = new StringBuilder();
             try
             {
-                float num = base.Width / 1020f;
-                float num2 = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / 1020f;
+                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
                 if (this.gd_Receiver.GetCellCheck(0, 0) == CheckEnum.Checked)
                 {
                     this.gd_Receiver.SetCellCheck(0, 0, CheckEnum.Unchecked);
                     this.gd_Receiver.Rows.Count = 1;
                     this.gd_Receiver.Rows.Count = 2;
                     this.lbl_ReceiverCnt.Text = "0 명";
-                    this.ReceiverGridResizing(num, num);
+                    this.ReceiverGridResizing(nFormSizeWidthRate, nFormSizeWidthRate);
                 }
                 else
                 {
@@ -2470,7 +2470,7 @@ namespace CloudFax.Quamevel.Welladex
                         this.gd_Receiver.Rows.Add(2 - this.gd_Receiver.Rows.Count);
                     }
                     this.lbl_ReceiverCnt.Text = nRow.ToString() + " 명";
-                    this.ReceiverGridResizing(num, num2);
+                    this.ReceiverGridResizing(nFormSizeWidthRate, nFormSizeHeightRate);
                 }
             }
             catch (Exception exception)
@@ -3411,8 +3411,8 @@ namespace CloudFax.Quamevel.Welladex
                 if (((r > 0) && (c > 0)) && ((c == 2) && (this.gd_Trade.Rows[r][c] != null)))
                 {
                     int x = rectangle.Location.X;
-                    int num4 = rectangle.Location.X + rectangle.Size.Width;
-                    if ((e.X > x) && (e.X < num4))
+                    int right = rectangle.Location.X + rectangle.Size.Width;
+                    if ((e.X > x) && (e.X < right))
                     {
                         ((C1FlexGrid)sender).Cursor = Cursors.Hand;
                     }
