@@ -115,7 +115,7 @@ namespace CloudFax.Quamevel.Welladex
                 // The offset ratio is (height - 738) / height. For example, a height of 900 gives
                 // 162 / 900 = 0.18. Below 738 the ratio is negative, so the block moves up from
                 // its base positions.
-                float nFormSizeWidthRate = ((float)ClientSize.Height - (float)738) / (float)ClientSize.Height;
+                float nFormSizeHeightRate = ((float)ClientSize.Height - (float)738) / (float)ClientSize.Height;
                 int NowHeight = btn_Get_Receiver.Location.Y;
                 int FinishHeight = chk_SetCover.Location.Y;
                 // This gap is read from the current control positions, so the result depends on
@@ -136,17 +136,17 @@ namespace CloudFax.Quamevel.Welladex
 
                 // Each base Y (310 to 341) is shifted by the same truncated amount. With a gap of
                 // 300 and a ratio of 0.18, that is 54, so 310 becomes 364.
-                pb_Text3Y = pb_Text3Y + (int)(SumHeight * (nFormSizeWidthRate));
-                pb_FaxFileY = pb_FaxFileY + (int)(SumHeight * (nFormSizeWidthRate));
-                btn_Add_DocY = btn_Add_DocY + (int)(SumHeight * (nFormSizeWidthRate));
-                btn_FaxBoxY = btn_FaxBoxY + (int)(SumHeight * (nFormSizeWidthRate));
-                btn_ScanY = btn_ScanY + (int)(SumHeight * (nFormSizeWidthRate));
-                btn_Preview_allY = btn_Preview_allY + (int)(SumHeight * (nFormSizeWidthRate));
-                btn_Delete_FileY = btn_Delete_FileY + (int)(SumHeight * (nFormSizeWidthRate));
-                gd_FileY = gd_FileY + (int)(SumHeight * (nFormSizeWidthRate));
-                one_Box4Y = one_Box4Y + (int)(SumHeight * (nFormSizeWidthRate));
-                lbl_File3Y = lbl_File3Y + (int)(SumHeight * (nFormSizeWidthRate));
-                lbl_File4Y = lbl_File4Y + (int)(SumHeight * (nFormSizeWidthRate));
+                pb_Text3Y = pb_Text3Y + (int)(SumHeight * (nFormSizeHeightRate));
+                pb_FaxFileY = pb_FaxFileY + (int)(SumHeight * (nFormSizeHeightRate));
+                btn_Add_DocY = btn_Add_DocY + (int)(SumHeight * (nFormSizeHeightRate));
+                btn_FaxBoxY = btn_FaxBoxY + (int)(SumHeight * (nFormSizeHeightRate));
+                btn_ScanY = btn_ScanY + (int)(SumHeight * (nFormSizeHeightRate));
+                btn_Preview_allY = btn_Preview_allY + (int)(SumHeight * (nFormSizeHeightRate));
+                btn_Delete_FileY = btn_Delete_FileY + (int)(SumHeight * (nFormSizeHeightRate));
+                gd_FileY = gd_FileY + (int)(SumHeight * (nFormSizeHeightRate));
+                one_Box4Y = one_Box4Y + (int)(SumHeight * (nFormSizeHeightRate));
+                lbl_File3Y = lbl_File3Y + (int)(SumHeight * (nFormSizeHeightRate));
+                lbl_File4Y = lbl_File4Y + (int)(SumHeight * (nFormSizeHeightRate));
 
                 Point pt = new Point(ClientSize.Width - (pb_Close.Size.Width + 10), pb_Close.Location.Y);
                 pb_Close.Location = pt;
@@ -414,7 +414,7 @@ namespace CloudFax.Quamevel.Welladex
         {
             try
             {
-                float nFormSizeWidthRate = ((float)ClientSize.Height - (float)738) / (float)ClientSize.Height;
+                float nFormSizeHeightRate = ((float)ClientSize.Height - (float)738) / (float)ClientSize.Height;
 
                 int nowHeight = btn_FaxSend_Close.Location.Y;
                 int finishHeight = label20.Location.Y;
