@@ -16,8 +16,8 @@ namespace CloudFax.Quamevel.Welladex
             // The width rate is relative to a 1020-pixel client width. For example, a client width
             // of 1530 gives 1.5. The height rate is the share above 738 pixels: a height of 900
             // gives 162/900 = 0.18.
-            float nFormSizeWidthRate = ClientSize.Width / 1020f;
-            float nFormSizeHeightRate = (ClientSize.Height - 738) / (float)ClientSize.Height;
+            float nFormSizeWidthRate = ClientSize.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
+            float nFormSizeHeightRate = (ClientSize.Height - FaxReSizingConfing.DEFAULT_HEIGHT) / (float)ClientSize.Height;
             string strCoverUse = string.Empty;
             string strCoverKey = string.Empty;
             int intFileCnt = 0;
@@ -95,8 +95,8 @@ namespace CloudFax.Quamevel.Welladex
 
         public void SubCover()
         {
-            float nFormSizeWidthRate = ClientSize.Width / 1020f;
-            float nFormSizeHeightRate = (ClientSize.Height - 738) / (float)ClientSize.Height;
+            float nFormSizeWidthRate = ClientSize.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
+            float nFormSizeHeightRate = (ClientSize.Height - FaxReSizingConfing.DEFAULT_HEIGHT) / (float)ClientSize.Height;
             string strCoverUse = string.Empty;
             string strCoverKey = string.Empty;
             int intFileCnt = 0;

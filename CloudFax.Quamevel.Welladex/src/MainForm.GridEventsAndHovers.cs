@@ -150,8 +150,8 @@ namespace CloudFax.Quamevel.Welladex
             int intFileCnt = 0;
 
             //fileGrid Resize 변수
-            float FontSize = (float)(ClientSize.Width / (float)1020);
-            float FontSizeH = (float)(ClientSize.Height - 738) / (ClientSize.Height);
+            float FontSize = (float)(ClientSize.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH);
+            float FontSizeH = (float)(ClientSize.Height - FaxReSizingConfing.DEFAULT_HEIGHT) / (ClientSize.Height);
 
             //전체 문서의 페이지를 계산
             for (int i = 1; i < gd_File.Rows.Count; i++)
@@ -528,8 +528,8 @@ namespace CloudFax.Quamevel.Welladex
             try
             {
                 //fileGrid Resize 변수
-                float FontSize = (float)(this.ClientSize.Width / (float)1020);
-                float FontSizeH = (float)(this.ClientSize.Height - 738) / (this.ClientSize.Height);
+                float FontSize = (float)(this.ClientSize.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH);
+                float FontSizeH = (float)(this.ClientSize.Height - FaxReSizingConfing.DEFAULT_HEIGHT) / (this.ClientSize.Height);
 
                 //예약 설정 시간 체크 Form이 존재한다면 return
                 if (_frmTimeValid != null)

@@ -152,10 +152,10 @@ namespace CloudFax.Quamevel.Welladex
             ReSizingGrid();
 
             //Resizing 할 때 화면크기에 맞춰서 그리드 사이즈변경
-            float var_width = this.ClientSize.Width / 1020.0f;
+            float var_width = this.ClientSize.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
             // This is the share of the height above a 738 px base, e.g. a client height of 900
             // gives (900-738)/900 = 0.18. At 738 px it is 0, and below that it turns negative.
-            float var_height = (float)(this.ClientSize.Height - 738)/(float)this.ClientSize.Height;
+            float var_height = (float)(this.ClientSize.Height - FaxReSizingConfing.DEFAULT_HEIGHT)/(float)this.ClientSize.Height;
 
             int intColumnWidth1 = 0;
             int intColumnWidth2 = 0;
@@ -235,8 +235,8 @@ namespace CloudFax.Quamevel.Welladex
 
 			try
 			{
-                float var_width = this.ClientSize.Width / 1020.0f;
-                float var_height = (float)(this.ClientSize.Height - 738) / (float)this.ClientSize.Height;
+                float var_width = this.ClientSize.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
+                float var_height = (float)(this.ClientSize.Height - FaxReSizingConfing.DEFAULT_HEIGHT) / (float)this.ClientSize.Height;
 
 				// While the _frmTimeValid form is open, receiver deletion is ignored.
 				if (_frmTimeValid != null) { return; }

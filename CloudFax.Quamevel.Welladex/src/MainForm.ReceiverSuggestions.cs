@@ -62,7 +62,7 @@ namespace CloudFax.Quamevel.Welladex
 
                 // Scale factor against a 1020-pixel reference width. For example, ClientSize.Width
                 // 1020 gives 1.0 and 1530 gives 1.5.
-                flmWidth = ClientSize.Width / 1020f;
+                flmWidth = ClientSize.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
 
                 // Base column widths at the reference width are 190 for the fax number and 193
                 // each for the other three, scaled and truncated to int. At a factor of 1.0 they
@@ -395,7 +395,7 @@ namespace CloudFax.Quamevel.Welladex
 
                 // The same width scaling as in gd_Receiver_ChangeEdit. The numbers here must stay
                 // in step with it, or the panel will change size when switching tabs.
-                flmWidth = ClientSize.Width / 1020f;
+                flmWidth = ClientSize.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
 
                 intFaxNoColumnWidth = (int)(190f * flmWidth);
                 intComNameColumnWidth = (int)(193f * flmWidth);
@@ -709,7 +709,7 @@ namespace CloudFax.Quamevel.Welladex
 
                 // Width scaling repeated from gd_Receiver_ChangeEdit. Keep the 1020, 190, 193, 44
                 // and 35 values identical in all three methods.
-                flmWidth = ClientSize.Width / 1020f;
+                flmWidth = ClientSize.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
 
                 intFaxNoColumnWidth = (int)(190f * flmWidth);
                 intComNameColumnWidth = (int)(193f * flmWidth);

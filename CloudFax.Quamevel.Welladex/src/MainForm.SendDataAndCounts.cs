@@ -284,11 +284,11 @@ namespace CloudFax.Quamevel.Welladex
         {
             // The width ratio uses 1020 as the reference width. For example, a client width of
             // 1530 gives 1.5.
-            float fltControlWidth = (float)ClientSize.Width / 1020f;
+            float fltControlWidth = (float)ClientSize.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
 
             // This is the share of the height above 738. For example, a height of 900 gives 162 /
             // 900 = 0.18. Below 738 the value is negative.
-            float fltControlHeight = (float)(ClientSize.Height - 738) / (float)ClientSize.Height;
+            float fltControlHeight = (float)(ClientSize.Height - FaxReSizingConfing.DEFAULT_HEIGHT) / (float)ClientSize.Height;
 
             // panel3 is the post-send save panel. It is hidden here and shown by FaxSendSaveInit,
             // which places it at the same spot.

@@ -115,7 +115,7 @@ namespace CloudFax.Quamevel.Welladex
                 // The offset ratio is (height - 738) / height. For example, a height of 900 gives
                 // 162 / 900 = 0.18. Below 738 the ratio is negative, so the block moves up from
                 // its base positions.
-                float nFormSizeHeightRate = ((float)ClientSize.Height - (float)738) / (float)ClientSize.Height;
+                float nFormSizeHeightRate = ((float)ClientSize.Height - (float)FaxReSizingConfing.DEFAULT_HEIGHT) / (float)ClientSize.Height;
                 int NowHeight = btn_Get_Receiver.Location.Y;
                 int FinishHeight = chk_SetCover.Location.Y;
                 // This gap is read from the current control positions, so the result depends on
@@ -414,7 +414,7 @@ namespace CloudFax.Quamevel.Welladex
         {
             try
             {
-                float nFormSizeHeightRate = ((float)ClientSize.Height - (float)738) / (float)ClientSize.Height;
+                float nFormSizeHeightRate = ((float)ClientSize.Height - (float)FaxReSizingConfing.DEFAULT_HEIGHT) / (float)ClientSize.Height;
 
                 int nowHeight = btn_FaxSend_Close.Location.Y;
                 int finishHeight = label20.Location.Y;

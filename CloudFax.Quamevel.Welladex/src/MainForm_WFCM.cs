@@ -66,8 +66,8 @@ namespace CloudFax.Quamevel.Welladex
             {
                 // Scale against a 1020 px wide baseline, plus the same bottom-offset ratio used by
                 // the other resize routines.
-                float nFormSizeWidthRate = (float)ClientSize.Width / (float)1020;
-                float nFormSizeHeightRate = ((float)ClientSize.Height - (float)738) / (float)ClientSize.Height;
+                float nFormSizeWidthRate = (float)ClientSize.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
+                float nFormSizeHeightRate = ((float)ClientSize.Height - (float)FaxReSizingConfing.DEFAULT_HEIGHT) / (float)ClientSize.Height;
                 string strFileName = string.Empty;
                 bool blnDelete = false;
                 int intFilePages = 0;

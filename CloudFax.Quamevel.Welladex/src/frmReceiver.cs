@@ -351,9 +351,9 @@ namespace CloudFax.Quamevel.Welladex
             try
             {
                 // The width rate is the form width over 1020 pixels, e.g. 0.5 for a 510-pixel
-                // form. 0x2e2 is 738, so the height rate is (Height - 738) / Height.
-                float nFormSizeWidthRate = base.Width / 1020f;
-                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                // form, and the height rate is (Height - 738) / Height.
+                float nFormSizeWidthRate = base.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
+                float nFormSizeHeightRate = ((float)(base.Height - FaxReSizingConfing.DEFAULT_HEIGHT)) / ((float)base.Height);
                 this.gd_BookMark.Styles.Fixed.BackColor = Color.FromArgb(0xf6, 0xf6, 0xf6);
                 CellStyle highlight = this.gd_BookMark.Styles.Highlight;
                 highlight.Clear();
@@ -683,8 +683,8 @@ namespace CloudFax.Quamevel.Welladex
             string strSearchText = string.Empty;
             try
             {
-                float nFormSizeWidthRate = base.Width / 1020f;
-                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
+                float nFormSizeHeightRate = ((float)(base.Height - FaxReSizingConfing.DEFAULT_HEIGHT)) / ((float)base.Height);
                 int nRow = 1;
                 if (this._intType == 1)
                 {
@@ -777,8 +777,8 @@ namespace CloudFax.Quamevel.Welladex
             Dictionary<string, string> dicParam = new Dictionary<string, string>();
             try
             {
-                float nFormSizeWidthRate = base.Width / 1020f;
-                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
+                float nFormSizeHeightRate = ((float)(base.Height - FaxReSizingConfing.DEFAULT_HEIGHT)) / ((float)base.Height);
                 param = "/contacts/list";
                 url = this._strWEBIP + param;
                 dicParam.Add("offsetNum", "0");
@@ -1024,8 +1024,8 @@ namespace CloudFax.Quamevel.Welladex
         {
             try
             {
-                float nFormSizeWidthRate = base.Width / 1020f;
-                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
+                float nFormSizeHeightRate = ((float)(base.Height - FaxReSizingConfing.DEFAULT_HEIGHT)) / ((float)base.Height);
                 // Cleared once here because each LoadAllBookMarkList call only appends.
                 this._BookMarkList.Clear();
                 List<Task> tasks = new List<Task>();
@@ -1566,8 +1566,8 @@ namespace CloudFax.Quamevel.Welladex
             JObject jPostJson = null;
             try
             {
-                float nFormSizeWidthRate = base.Width / 1020f;
-                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
+                float nFormSizeHeightRate = ((float)(base.Height - FaxReSizingConfing.DEFAULT_HEIGHT)) / ((float)base.Height);
                 param = "/accounts/service/trade/list";
                 url = this._strWEBIP + param;
                 jPostJson = new JObject();
@@ -1687,8 +1687,8 @@ namespace CloudFax.Quamevel.Welladex
         {
             try
             {
-                float nFormSizeWidthRate = base.Width / 1020f;
-                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
+                float nFormSizeHeightRate = ((float)(base.Height - FaxReSizingConfing.DEFAULT_HEIGHT)) / ((float)base.Height);
                 this.gd_Trade.Styles.Fixed.BackColor = Color.FromArgb(0xf6, 0xf6, 0xf6);
                 CellStyle highlight = this.gd_Trade.Styles.Highlight;
                 highlight.Clear();
@@ -1762,8 +1762,8 @@ namespace CloudFax.Quamevel.Welladex
         {
             try
             {
-                float nFormSizeWidthRate = base.Width / 1020f;
-                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
+                float nFormSizeHeightRate = ((float)(base.Height - FaxReSizingConfing.DEFAULT_HEIGHT)) / ((float)base.Height);
                 this.gd_Receiver.SetCellCheck(0, 0, CheckEnum.Unchecked);
                 this.gd_Receiver.Styles.Fixed.BackColor = Color.FromArgb(0xf6, 0xf6, 0xf6);
                 CellStyle highlight = this.gd_Receiver.Styles.Highlight;
@@ -1853,8 +1853,8 @@ namespace CloudFax.Quamevel.Welladex
             Dictionary<string, int> checkReceiverList = new Dictionary<string, int>();
             try
             {
-                float nFormSizeWidthRate = base.Width / 1020f;
-                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
+                float nFormSizeHeightRate = ((float)(base.Height - FaxReSizingConfing.DEFAULT_HEIGHT)) / ((float)base.Height);
                 nRow = this.gd_Receiver.Rows.Count;
                 // Collects the fax numbers already in gd_Receiver, with dashes removed, as the
                 // duplicate set.
@@ -2328,8 +2328,8 @@ namespace CloudFax.Quamevel.Welladex
             StringBuilder builder = new StringBuilder();
             try
             {
-                float nFormSizeWidthRate = base.Width / 1020f;
-                float nFormSizeHeightRate = ((float)(base.Height - 0x2e2)) / ((float)base.Height);
+                float nFormSizeWidthRate = base.Width / (float)FaxReSizingConfing.DEFAULT_WIDTH;
+                float nFormSizeHeightRate = ((float)(base.Height - FaxReSizingConfing.DEFAULT_HEIGHT)) / ((float)base.Height);
                 if (this.gd_Receiver.GetCellCheck(0, 0) == CheckEnum.Checked)
                 {
                     this.gd_Receiver.SetCellCheck(0, 0, CheckEnum.Unchecked);
