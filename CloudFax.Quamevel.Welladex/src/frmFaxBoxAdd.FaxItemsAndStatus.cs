@@ -22,8 +22,8 @@ namespace CloudFax.Quamevel.Welladex
 		/// </summary>
 		private void btn_BulkSend_Click(object sender, EventArgs e)
 		{
-			bool bCloudFaxMainCallBackFillGridRowCountLayout = false;
-			bool bCloudFaxMainCallBackFillGridVisibleRowSize = false;
+			bool blnSendBox = false;
+			bool blnPage = false;
 			bool bPageClear = false;
 
 			try
@@ -113,10 +113,10 @@ namespace CloudFax.Quamevel.Welladex
 				PageClear(bPageClear);
 
 				LoadSendFaxList();
-				bCloudFaxMainCallBackFillGridRowCountLayout = true;
-				bCloudFaxMainCallBackFillGridVisibleRowSize = true;
+				blnSendBox = true;
+				blnPage = true;
 
-				AsyncGetThumnailImage(bCloudFaxMainCallBackFillGridRowCountLayout, bCloudFaxMainCallBackFillGridVisibleRowSize);
+				AsyncGetThumnailImage(blnSendBox, blnPage);
 			}
 			catch (Exception ex)
 			{
@@ -184,8 +184,8 @@ namespace CloudFax.Quamevel.Welladex
 		/// </summary>
 		private void btn_Fail_Click(object sender, EventArgs e)
 		{
-			bool bCloudFaxMainCallBackFillGridRowCountLayout = false;
-			bool bCloudFaxMainCallBackFillGridVisibleRowSize = false;
+			bool blnSendBox = false;
+			bool blnPage = false;
 			bool bPageClear = false;
 
 			try
@@ -263,10 +263,10 @@ namespace CloudFax.Quamevel.Welladex
 				PageClear(bPageClear);
 
 				LoadSendFaxList();
-				bCloudFaxMainCallBackFillGridRowCountLayout = true;
-				bCloudFaxMainCallBackFillGridVisibleRowSize = true;
+				blnSendBox = true;
+				blnPage = true;
 
-				AsyncGetThumnailImage(bCloudFaxMainCallBackFillGridRowCountLayout, bCloudFaxMainCallBackFillGridVisibleRowSize);
+				AsyncGetThumnailImage(blnSendBox, blnPage);
 			}
 			catch (Exception ex)
 			{
@@ -756,8 +756,8 @@ namespace CloudFax.Quamevel.Welladex
 		/// </summary>
 		private void lbl_All_Click(object sender, EventArgs e)
 		{
-			bool bCloudFaxMainCallBackFillGridRowCountLayout = false;
-			bool bCloudFaxMainCallBackFillGridVisibleRowSize = false;
+			bool blnSendBox = false;
+			bool blnPage = false;
 			bool bPageClear = false;
 
 			try
@@ -834,10 +834,10 @@ namespace CloudFax.Quamevel.Welladex
 				this._strFaxSendType = FaxConfig.strFaxTypeAll;
 
 				LoadSendFaxList();
-				bCloudFaxMainCallBackFillGridRowCountLayout = true;
-				bCloudFaxMainCallBackFillGridVisibleRowSize = true;
+				blnSendBox = true;
+				blnPage = true;
 
-				AsyncGetThumnailImage(bCloudFaxMainCallBackFillGridRowCountLayout, bCloudFaxMainCallBackFillGridVisibleRowSize);
+				AsyncGetThumnailImage(blnSendBox, blnPage);
 			}
 			catch (Exception ex)
 			{
@@ -902,8 +902,8 @@ namespace CloudFax.Quamevel.Welladex
 		/// </summary>
 		private void lbl_Send_Click(object sender, EventArgs e)
 		{
-			bool bCloudFaxMainCallBackFillGridRowCountLayout = false;
-			bool bCloudFaxMainCallBackFillGridVisibleRowSize = false;
+			bool blnSendBox = false;
+			bool blnPage = false;
 			bool bPageClear = false;
 
 			try
@@ -980,10 +980,10 @@ namespace CloudFax.Quamevel.Welladex
 				this._strFaxSendType = FaxConfig.strFaxTypeAll;
 
 				LoadSendFaxList();
-				bCloudFaxMainCallBackFillGridRowCountLayout = true;
-				bCloudFaxMainCallBackFillGridVisibleRowSize = true;
+				blnSendBox = true;
+				blnPage = true;
 
-				AsyncGetThumnailImage(bCloudFaxMainCallBackFillGridRowCountLayout, bCloudFaxMainCallBackFillGridVisibleRowSize);
+				AsyncGetThumnailImage(blnSendBox, blnPage);
 			}
 			catch (Exception ex)
 			{

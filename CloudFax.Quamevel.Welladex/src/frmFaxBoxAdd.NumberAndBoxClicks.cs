@@ -9,8 +9,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         private void lbl_RecvBoxCount_Click(object sender, System.EventArgs e)
         {
-            bool paging = false;
-            bool clear = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool addToPageList = false;
             try
             {
@@ -46,8 +46,8 @@ namespace CloudFax.Quamevel.Welladex
 
                 PageClear(addToPageList);
                 LoadReceiveFaxList();
-                clear = true;
-                AsyncGetThumnailImage(paging, clear);
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (System.Exception ex)
             {
@@ -66,8 +66,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         private void ShareBoxName_Click(object sender, System.EventArgs e)
         {
-            bool paging = false;
-            bool clear = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool addToPageList = false;
             try
             {
@@ -95,8 +95,8 @@ namespace CloudFax.Quamevel.Welladex
                 addToPageList = true;
                 PageClear(addToPageList);
                 LoadShareFaxList();
-                clear = true;
-                AsyncGetThumnailImage(paging, clear);
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (System.Exception ex)
             {
@@ -175,8 +175,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         private void btn_Search_Click(object sender, System.EventArgs e)
         {
-            bool paging = false;
-            bool clear = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool addToPageList = false;
 
             try
@@ -202,8 +202,8 @@ namespace CloudFax.Quamevel.Welladex
                 PageClear(addToPageList);
                 FaxSearch();
 
-                clear = true;
-                AsyncGetThumnailImage(paging, clear);
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (System.Exception ex)
             {
@@ -220,8 +220,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         private void btn_Search_Detail_Click(object sender, System.EventArgs e)
         {
-            bool paging = false;
-            bool clear = false;
+            bool blnPage = false;
+            bool blnSendBox = false;
             bool addToPageList = false;
 
             try
@@ -246,8 +246,8 @@ namespace CloudFax.Quamevel.Welladex
                 PageClear(addToPageList);
                 FaxSearchDetail();
 
-                paging = true;
-                AsyncGetThumnailImage(clear, paging);
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
 
                 // The fields are reset only after FaxSearchDetail has run, so the search has
                 // already used their values before they are cleared.
@@ -312,8 +312,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         public void pn_FaxNo_Click(object sender, System.EventArgs e)
         {
-            bool paging = false;
-            bool clear = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool addToPageList = false;
 
             try
@@ -353,29 +353,29 @@ namespace CloudFax.Quamevel.Welladex
                 if (_strBoxKey.Equals(FaxConfig.strReceiveFaxBoxKey))
                 {
                     LoadReceiveFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strShareFaxBoxKey))
                 {
                     LoadShareFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strSendFaxBoxKey))
                 {
-                    // Only the send box passes paging as true to the thumbnail load. The receive
+                    // Only the send box passes blnSendBox as true to the thumbnail load. The receive
                     // and shared boxes pass false.
                     LoadSendFaxList();
-                    paging = true;
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnSendBox = true;
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (!_strBoxKey.Equals(FaxConfig.strSearchFaxBoxKey))
                 {
                     LoadUserFaxBoxFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
             }
             catch (System.Exception ex)
@@ -436,8 +436,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         public void lbl_FaxNo_Click(object sender, System.EventArgs e)
         {
-            bool paging = false;
-            bool clear = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool addToPageList = false;
 
             try
@@ -468,27 +468,27 @@ namespace CloudFax.Quamevel.Welladex
                 if (_strBoxKey.Equals(FaxConfig.strReceiveFaxBoxKey))
                 {
                     LoadReceiveFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strShareFaxBoxKey))
                 {
                     LoadShareFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strSendFaxBoxKey))
                 {
                     LoadSendFaxList();
-                    paging = true;
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnSendBox = true;
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (!_strBoxKey.Equals(FaxConfig.strSearchFaxBoxKey))
                 {
                     LoadUserFaxBoxFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
             }
             catch (System.Exception ex)
@@ -541,8 +541,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         public void pn_FaxBox_Click(object sender, System.EventArgs e)
         {
-            bool paging = false;
-            bool clear = false;
+            bool blnPage = false;
+            bool blnSendBox = false;
             bool addToPageList = false;
             try
             {
@@ -575,8 +575,8 @@ namespace CloudFax.Quamevel.Welladex
                     _intPageNo = 1;
 
                     LoadReceiveFaxList();
-                    paging = true;
-                    AsyncGetThumnailImage(clear, paging);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (System.Convert.ToInt32(pn_FaxBox.Tag) == -2)
                 {
@@ -591,8 +591,8 @@ namespace CloudFax.Quamevel.Welladex
                     _intPageNo = 1;
 
                     LoadShareFaxList();
-                    paging = true;
-                    AsyncGetThumnailImage(clear, paging);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else
                 {
@@ -612,8 +612,8 @@ namespace CloudFax.Quamevel.Welladex
                     addToPageList = true;
                     PageClear(addToPageList);
                     LoadUserFaxBoxFaxList();
-                    paging = true;
-                    AsyncGetThumnailImage(clear, paging);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
             }
             catch (System.Exception ex)
@@ -684,8 +684,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         public void lbl_BoxName_Click(object sender, System.EventArgs e)
         {
-            bool paging = false;
-            bool clear = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool addToPageList = false;
 
             try
@@ -715,8 +715,8 @@ namespace CloudFax.Quamevel.Welladex
                     _intPageNo = 1;
 
                     LoadReceiveFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (System.Convert.ToInt32(pb_FaxBox.Tag) == -2)
                 {
@@ -731,8 +731,8 @@ namespace CloudFax.Quamevel.Welladex
                     _intPageNo = 1;
 
                     LoadShareFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else
                 {
@@ -749,8 +749,8 @@ namespace CloudFax.Quamevel.Welladex
                     addToPageList = true;
                     PageClear(addToPageList);
                     LoadUserFaxBoxFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
             }
             catch (System.Exception ex)
@@ -818,8 +818,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         public void pb_BoxImage_Click(object sender, System.EventArgs e)
         {
-            bool clear = false;
-            bool paging = false;
+            bool blnPage = false;
+            bool blnSendBox = false;
             bool addToPageList = false;
             try
             {
@@ -848,8 +848,8 @@ namespace CloudFax.Quamevel.Welladex
                     _intPageNo = 1;
 
                     LoadReceiveFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (System.Convert.ToInt32(pb_FaxBox.Tag) == -2)
                 {
@@ -864,8 +864,8 @@ namespace CloudFax.Quamevel.Welladex
                     _intPageNo = 1;
 
                     LoadShareFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else
                 {
@@ -882,8 +882,8 @@ namespace CloudFax.Quamevel.Welladex
                     addToPageList = true;
                     PageClear(addToPageList);
                     LoadUserFaxBoxFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
             }
             catch (System.Exception ex)
@@ -951,8 +951,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         public void lbl_BoxUnReadCount_Click(object sender, System.EventArgs e)
         {
-            bool paging = false;
-            bool clear = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool addToPageList = false;
 
             try
@@ -982,8 +982,8 @@ namespace CloudFax.Quamevel.Welladex
                     _intPageNo = 1;
 
                     LoadReceiveFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (System.Convert.ToInt32(pb_FaxBox.Tag) == -2)
                 {
@@ -998,8 +998,8 @@ namespace CloudFax.Quamevel.Welladex
                     _intPageNo = 1;
 
                     LoadShareFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else
                 {
@@ -1016,8 +1016,8 @@ namespace CloudFax.Quamevel.Welladex
                     addToPageList = true;
                     PageClear(addToPageList);
                     LoadUserFaxBoxFaxList();
-                    clear = true;
-                    AsyncGetThumnailImage(paging, clear);
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
             }
             catch (System.Exception ex)

@@ -10,8 +10,8 @@ namespace CloudFax.Quamevel.Welladex
 
         public void btn_Page_Click(object sender, EventArgs e)
         {
-            bool blnSelect;
-            bool blnThumnail;
+            bool blnSendBox;
+            bool blnPage;
 
             try
             {
@@ -56,50 +56,50 @@ namespace CloudFax.Quamevel.Welladex
                 if (_strBoxKey.Equals(FaxConfig.strReceiveFaxBoxKey))
                 {
                     LoadReceiveFaxList();
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strShareFaxBoxKey))
                 {
                     LoadShareFaxList();
 
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strSendFaxBoxKey))
                 {
                     LoadSendFaxList();
 
-                    blnSelect = true;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = true;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strSearchFaxBoxKey))
                 {
                     if (_strSearchType.Equals("0"))
                     {
                         FaxSearch();
-                        blnSelect = false;
-                        blnThumnail = false;
-                        AsyncGetThumnailImage(blnSelect, blnThumnail);
+                        blnSendBox = false;
+                        blnPage = false;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                     else if (_strSearchType.Equals("1"))
                     {
                         FaxSearchDetail();
-                        blnSelect = false;
-                        blnThumnail = false;
-                        AsyncGetThumnailImage(blnSelect, blnThumnail);
+                        blnSendBox = false;
+                        blnPage = false;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                 }
                 else
                 {
                     LoadUserFaxBoxFaxList();
 
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
             }
             catch (Exception Ex)
@@ -113,8 +113,8 @@ namespace CloudFax.Quamevel.Welladex
 
         private void RecvBoxName_Click(object sender, EventArgs e)
         {
-            bool blnSelect;
-            bool blnThumnail;
+            bool blnSendBox;
+            bool blnPage;
 
             try
             {
@@ -151,10 +151,10 @@ namespace CloudFax.Quamevel.Welladex
 
                 LoadReceiveFaxList();
 
-                blnSelect = false;
-                // blnThumnail is true only when a box is first opened. Paging passes false.
-                blnThumnail = true;
-                AsyncGetThumnailImage(blnSelect, blnThumnail);
+                blnSendBox = false;
+                // blnPage is true only when a box is first opened. Paging passes false.
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception Ex)
             {
@@ -167,8 +167,8 @@ namespace CloudFax.Quamevel.Welladex
 
         private void btn_Front_Prev_Click(object sender, EventArgs e)
         {
-            bool blnSelect;
-            bool blnThumnail;
+            bool blnSendBox;
+            bool blnPage;
 
             try
             {
@@ -285,52 +285,52 @@ namespace CloudFax.Quamevel.Welladex
                 _intPageNo = _intCurPage;
 
                 // The list is reloaded from whichever box _strBoxKey names. Only the sent box
-                // passes blnSelect true. A search box whose _strSearchType is neither "0" nor "1"
+                // passes blnSendBox true. A search box whose _strSearchType is neither "0" nor "1"
                 // loads nothing.
                 if (_strBoxKey.Equals(FaxConfig.strReceiveFaxBoxKey))
                 {
                     LoadReceiveFaxList();
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strShareFaxBoxKey))
                 {
                     LoadShareFaxList();
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strSendFaxBoxKey))
                 {
                     LoadSendFaxList();
-                    blnSelect = true;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = true;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strSearchFaxBoxKey))
                 {
                     if (_strSearchType.Equals("0"))
                     {
                         FaxSearch();
-                        blnSelect = false;
-                        blnThumnail = false;
-                        AsyncGetThumnailImage(blnSelect, blnThumnail);
+                        blnSendBox = false;
+                        blnPage = false;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                     else if (_strSearchType.Equals("1"))
                     {
                         FaxSearchDetail();
-                        blnSelect = false;
-                        blnThumnail = false;
-                        AsyncGetThumnailImage(blnSelect, blnThumnail);
+                        blnSendBox = false;
+                        blnPage = false;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                 }
                 else
                 {
                     LoadUserFaxBoxFaxList();
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
             }
             catch (Exception Ex)
@@ -344,8 +344,8 @@ namespace CloudFax.Quamevel.Welladex
 
         private void btn_Prev_Click(object sender, EventArgs e)
         {
-            bool blnSelect;
-            bool blnThumnail;
+            bool blnSendBox;
+            bool blnPage;
 
             try
             {
@@ -470,47 +470,47 @@ namespace CloudFax.Quamevel.Welladex
                 if (_strBoxKey.Equals(FaxConfig.strReceiveFaxBoxKey))
                 {
                     LoadReceiveFaxList();
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strShareFaxBoxKey))
                 {
                     LoadShareFaxList();
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strSendFaxBoxKey))
                 {
                     LoadSendFaxList();
-                    blnSelect = true;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = true;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strSearchFaxBoxKey))
                 {
                     if (_strSearchType.Equals("0"))
                     {
                         FaxSearch();
-                        blnSelect = false;
-                        blnThumnail = false;
-                        AsyncGetThumnailImage(blnSelect, blnThumnail);
+                        blnSendBox = false;
+                        blnPage = false;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                     else if (_strSearchType.Equals("1"))
                     {
                         FaxSearchDetail();
-                        blnSelect = false;
-                        blnThumnail = false;
-                        AsyncGetThumnailImage(blnSelect, blnThumnail);
+                        blnSendBox = false;
+                        blnPage = false;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                 }
                 else
                 {
                     LoadUserFaxBoxFaxList();
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
             }
             catch (Exception Ex)
@@ -524,8 +524,8 @@ namespace CloudFax.Quamevel.Welladex
 
         private void btn_Rear_next_Click(object sender, EventArgs e)
         {
-            bool blnSelect;
-            bool blnThumnail;
+            bool blnSendBox;
+            bool blnPage;
 
             try
             {
@@ -617,47 +617,47 @@ namespace CloudFax.Quamevel.Welladex
                 if (_strBoxKey.Equals(FaxConfig.strReceiveFaxBoxKey))
                 {
                     LoadReceiveFaxList();
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strShareFaxBoxKey))
                 {
                     LoadShareFaxList();
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strSendFaxBoxKey))
                 {
                     LoadSendFaxList();
-                    blnSelect = true;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = true;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strSearchFaxBoxKey))
                 {
                     if (_strSearchType.Equals("0"))
                     {
                         FaxSearch();
-                        blnSelect = false;
-                        blnThumnail = false;
-                        AsyncGetThumnailImage(blnSelect, blnThumnail);
+                        blnSendBox = false;
+                        blnPage = false;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                     else if (_strSearchType.Equals("1"))
                     {
                         FaxSearchDetail();
-                        blnSelect = false;
-                        blnThumnail = false;
-                        AsyncGetThumnailImage(blnSelect, blnThumnail);
+                        blnSendBox = false;
+                        blnPage = false;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                 }
                 else
                 {
                     LoadUserFaxBoxFaxList();
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
             }
             catch (Exception Ex)
@@ -671,8 +671,8 @@ namespace CloudFax.Quamevel.Welladex
 
         private void btn_Next_Click(object sender, EventArgs e)
         {
-            bool blnSelect;
-            bool blnThumnail;
+            bool blnSendBox;
+            bool blnPage;
 
             try
             {
@@ -780,47 +780,47 @@ namespace CloudFax.Quamevel.Welladex
                 if (_strBoxKey.Equals(FaxConfig.strReceiveFaxBoxKey))
                 {
                     LoadReceiveFaxList();
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strShareFaxBoxKey))
                 {
                     LoadShareFaxList();
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strSendFaxBoxKey))
                 {
                     LoadSendFaxList();
-                    blnSelect = true;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = true;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (_strBoxKey.Equals(FaxConfig.strSearchFaxBoxKey))
                 {
                     if (_strSearchType.Equals("0"))
                     {
                         FaxSearch();
-                        blnSelect = false;
-                        blnThumnail = false;
-                        AsyncGetThumnailImage(blnSelect, blnThumnail);
+                        blnSendBox = false;
+                        blnPage = false;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                     else if (_strSearchType.Equals("1"))
                     {
                         FaxSearchDetail();
-                        blnSelect = false;
-                        blnThumnail = false;
-                        AsyncGetThumnailImage(blnSelect, blnThumnail);
+                        blnSendBox = false;
+                        blnPage = false;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                 }
                 else
                 {
                     LoadUserFaxBoxFaxList();
-                    blnSelect = false;
-                    blnThumnail = false;
-                    AsyncGetThumnailImage(blnSelect, blnThumnail);
+                    blnSendBox = false;
+                    blnPage = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
             }
             catch (Exception Ex)
@@ -920,8 +920,8 @@ namespace CloudFax.Quamevel.Welladex
 
         private void pb_FaxBox_Click(object sender, EventArgs e)
         {
-            bool blnSelect;
-            bool blnThumnail;
+            bool blnSendBox;
+            bool blnPage;
 
             try
             {
@@ -963,9 +963,9 @@ namespace CloudFax.Quamevel.Welladex
 
                 LoadReceiveFaxList();
 
-                blnSelect = false;
-                blnThumnail = true;
-                AsyncGetThumnailImage(blnSelect, blnThumnail);
+                blnSendBox = false;
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception Ex)
             {

@@ -546,8 +546,8 @@ namespace CloudFax.Quamevel.Welladex
         }
         private void cb_Month_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool blnChkPreviewOK = false;
-            bool blnSearchOK = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool blnPageClearOK = false;
 
             try
@@ -567,24 +567,24 @@ namespace CloudFax.Quamevel.Welladex
                     if (_strBoxKey.Equals(FaxConfig.strReceiveFaxBoxKey))
                     {
                         this.LoadReceiveFaxList();
-                        blnChkPreviewOK = false;
-                        blnSearchOK = true;
-                        this.AsyncGetThumnailImage(blnChkPreviewOK, blnSearchOK);
+                        blnSendBox = false;
+                        blnPage = true;
+                        this.AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                     else if (_strBoxKey.Equals(FaxConfig.strShareFaxBoxKey))
                     {
                         this.LoadShareFaxList();
-                        blnChkPreviewOK = false;
-                        blnSearchOK = true;
-                        this.AsyncGetThumnailImage(blnChkPreviewOK, blnSearchOK);
+                        blnSendBox = false;
+                        blnPage = true;
+                        this.AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                     else if (_strBoxKey.Equals(FaxConfig.strSendFaxBoxKey))
                     {
                         this.LoadSendFaxList();
                         // The sent box is the only one that passes true for the preview check.
-                        blnChkPreviewOK = true;
-                        blnSearchOK = true;
-                        this.AsyncGetThumnailImage(blnChkPreviewOK, blnSearchOK);
+                        blnSendBox = true;
+                        blnPage = true;
+                        this.AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                     else if (_strBoxKey.Equals(FaxConfig.strSearchFaxBoxKey))
                     {
@@ -593,25 +593,25 @@ namespace CloudFax.Quamevel.Welladex
                         if (_strSearchType.Equals("0"))
                         {
                             this.FaxSearch();
-                            blnChkPreviewOK = false;
-                            blnSearchOK = true;
-                            this.AsyncGetThumnailImage(blnChkPreviewOK, blnSearchOK);
+                            blnSendBox = false;
+                            blnPage = true;
+                            this.AsyncGetThumnailImage(blnSendBox, blnPage);
                         }
                         else if (_strSearchType.Equals("1"))
                         {
                             this.FaxSearchDetail();
-                            blnChkPreviewOK = false;
-                            blnSearchOK = true;
-                            this.AsyncGetThumnailImage(blnChkPreviewOK, blnSearchOK);
+                            blnSendBox = false;
+                            blnPage = true;
+                            this.AsyncGetThumnailImage(blnSendBox, blnPage);
                         }
                     }
                     else
                     {
                         // Any box key not matched above is treated as a user-made box.
                         this.LoadUserFaxBoxFaxList();
-                        blnChkPreviewOK = false;
-                        blnSearchOK = true;
-                        this.AsyncGetThumnailImage(blnChkPreviewOK, blnSearchOK);
+                        blnSendBox = false;
+                        blnPage = true;
+                        this.AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                 }
             }

@@ -56,8 +56,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         private void pn_AllFaxNo_Click(object sender, EventArgs e)
         {
-            bool _blnMove = false;
-            bool _blnThumnailYn = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool _blnPageReset = false;
 
             try
@@ -87,11 +87,11 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     LoadReceiveFaxList();
 
-                    _blnMove = false;
-                    _blnThumnailYn = true;
-                    // The second argument asks for thumbnails. The first is true only for the sent
-                    // box in this handler.
-                    AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                    blnSendBox = false;
+                    blnPage = true;
+                    // blnPage rebuilds the page labels. blnSendBox is true only for the sent box in
+                    // this handler.
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
 
                     return;
                 }
@@ -100,9 +100,9 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     LoadShareFaxList();
 
-                    _blnMove = false;
-                    _blnThumnailYn = true;
-                    AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                    blnSendBox = false;
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
 
                     return;
                 }
@@ -110,9 +110,9 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     LoadSendFaxList();
 
-                    _blnMove = true;
-                    _blnThumnailYn = true;
-                    AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                    blnSendBox = true;
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
 
                     return;
                 }
@@ -120,9 +120,9 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     LoadUserFaxBoxFaxList();
 
-                    _blnMove = false;
-                    _blnThumnailYn = true;
-                    AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                    blnSendBox = false;
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
 
             }
@@ -178,8 +178,8 @@ namespace CloudFax.Quamevel.Welladex
         {
             // Selecting the receive box clears user-box selection, enables the year and month
             // pickers, resets paging and reloads with thumbnails.
-            bool _blnMove = false;
-            bool _blnThumnailYn = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool _blnPageReset = false;
             try
             {
@@ -218,9 +218,9 @@ namespace CloudFax.Quamevel.Welladex
 
                 LoadReceiveFaxList();
 
-                _blnMove = false;
-                _blnThumnailYn = true;
-                AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                blnSendBox = false;
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception ex)
             {
@@ -238,8 +238,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         private void pn_ShareBox_Click(object sender, EventArgs e)
         {
-            bool _blnMove = false;
-            bool _blnThumnailYn = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool _blnPageReset = false;
             try
             {
@@ -271,9 +271,9 @@ namespace CloudFax.Quamevel.Welladex
 
                 LoadShareFaxList();
 
-                _blnMove = false;
-                _blnThumnailYn = true;
-                AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                blnSendBox = false;
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception ex)
             {
@@ -294,8 +294,8 @@ namespace CloudFax.Quamevel.Welladex
             // Reload keeps the current box, filter and period and only restarts paging. The box
             // key picks the loader. Any key that is not receive, share, sent or search is treated
             // as a user box.
-            bool _blnMove = false;
-            bool _blnThumnailYn = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool _blnPageReset = false;
 
 
@@ -311,9 +311,9 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     LoadReceiveFaxList();
 
-                    _blnMove = false;
-                    _blnThumnailYn = true;
-                    AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                    blnSendBox = false;
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
 
                     return;
                 }
@@ -321,9 +321,9 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     LoadShareFaxList();
 
-                    _blnMove = false;
-                    _blnThumnailYn = true;
-                    AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                    blnSendBox = false;
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
 
                     return;
                 }
@@ -331,9 +331,9 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     LoadSendFaxList();
 
-                    _blnMove = true;
-                    _blnThumnailYn = true;
-                    AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                    blnSendBox = true;
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
 
                     return;
                 }
@@ -346,9 +346,9 @@ namespace CloudFax.Quamevel.Welladex
                     {
                         FaxSearch();
 
-                        _blnMove = false;
-                        _blnThumnailYn = true;
-                        AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                        blnSendBox = false;
+                        blnPage = true;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
 
                         return;
                     }
@@ -356,9 +356,9 @@ namespace CloudFax.Quamevel.Welladex
                     {
                         FaxSearchDetail();
 
-                        _blnMove = false;
-                        _blnThumnailYn = true;
-                        AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                        blnSendBox = false;
+                        blnPage = true;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
 
                         return;
                     }
@@ -370,9 +370,9 @@ namespace CloudFax.Quamevel.Welladex
                 // checked above.
                 LoadUserFaxBoxFaxList();
 
-                _blnMove = false;
-                _blnThumnailYn = true;
-                AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                blnSendBox = false;
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception ex)
             {
@@ -389,8 +389,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         private void btn_Refresh_Click(object sender, EventArgs e)
         {
-            bool _blnMove = false;
-            bool _blnThumnailYn = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool _blnPageReset = false;
 
             string _strYear = string.Empty;
@@ -439,9 +439,9 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     LoadReceiveFaxList();
 
-                    _blnMove = false;
-                    _blnThumnailYn = true;
-                    AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                    blnSendBox = false;
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
 
                     return;
                 }
@@ -449,9 +449,9 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     LoadShareFaxList();
 
-                    _blnMove = false;
-                    _blnThumnailYn = true;
-                    AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                    blnSendBox = false;
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
 
                     return;
                 }
@@ -459,9 +459,9 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     LoadSendFaxList();
 
-                    _blnMove = true;
-                    _blnThumnailYn = true;
-                    AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                    blnSendBox = true;
+                    blnPage = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
 
                     return;
                 }
@@ -471,9 +471,9 @@ namespace CloudFax.Quamevel.Welladex
                     {
                         FaxSearch();
 
-                        _blnMove = false;
-                        _blnThumnailYn = true;
-                        AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                        blnSendBox = false;
+                        blnPage = true;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
 
                         return;
                     }
@@ -481,11 +481,11 @@ namespace CloudFax.Quamevel.Welladex
                     {
                         FaxSearchDetail();
 
-                        // Here the detailed search reloads with the first argument set to true,
-                        // while Reload passes false for the same case.
-                        _blnMove = true;
-                        _blnThumnailYn = true;
-                        AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                        // Here the detailed search reloads with blnSendBox set to true, while Reload
+                        // passes false for the same case.
+                        blnSendBox = true;
+                        blnPage = true;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
 
                         return;
                     }
@@ -493,12 +493,12 @@ namespace CloudFax.Quamevel.Welladex
                     return;
                 }
 
-                _blnMove = false;
+                blnSendBox = false;
                 LoadUserFaxBoxFaxList();
 
-                _blnMove = false;
-                _blnThumnailYn = true;
-                AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                blnSendBox = false;
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception ex)
             {
@@ -519,8 +519,8 @@ namespace CloudFax.Quamevel.Welladex
             // Selecting a status button makes it the only highlighted one. It stores both its
             // colour and its image as the saved values, so the MouseLeave that follows restores
             // the selected look instead of a hover look.
-            bool _blnMove = false;
-            bool _blnThumnailYn = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool _blnPageReset = false;
             try
             {
@@ -600,9 +600,9 @@ namespace CloudFax.Quamevel.Welladex
 
                 LoadSendFaxList();
 
-                _blnMove = true;
-                _blnThumnailYn = true;
-                AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                blnSendBox = true;
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception ex)
             {
@@ -671,8 +671,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         private void btn_Send_Click(object sender, EventArgs e)
         {
-            bool _blnMove = false;
-            bool _blnThumnailYn = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool _blnPageReset = false;
             try
             {
@@ -743,9 +743,9 @@ namespace CloudFax.Quamevel.Welladex
 
                 LoadSendFaxList();
 
-                _blnMove = true;
-                _blnThumnailYn = true;
-                AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                blnSendBox = true;
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception ex)
             {
@@ -814,8 +814,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         private void btn_Wait_Click(object sender, EventArgs e)
         {
-            bool _blnMove = false;
-            bool _blnThumnailYn = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool _blnPageReset = false;
             try
             {
@@ -887,9 +887,9 @@ namespace CloudFax.Quamevel.Welladex
 
                 LoadSendFaxList();
 
-                _blnMove = true;
-                _blnThumnailYn = true;
-                AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                blnSendBox = true;
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception ex)
             {
@@ -957,8 +957,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         private void btn_Sending_Click(object sender, EventArgs e)
         {
-            bool _blnMove = false;
-            bool _blnThumnailYn = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool _blnPageReset = false;
 
             try
@@ -1030,9 +1030,9 @@ namespace CloudFax.Quamevel.Welladex
 
                 LoadSendFaxList();
 
-                _blnMove = true;
-                _blnThumnailYn = true;
-                AsyncGetThumnailImage(_blnMove, _blnThumnailYn);
+                blnSendBox = true;
+                blnPage = true;
+                AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception ex)
             {

@@ -43,8 +43,8 @@ namespace CloudFax.Quamevel.Welladex
         // 팩스함 리스트(실패) 클릭
         private void lbl_Fail_Click(object sender, EventArgs e)
         {
-            bool async = false;
-            bool asyncSmall = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool blnClear = false;
             try
             {
@@ -125,11 +125,11 @@ namespace CloudFax.Quamevel.Welladex
                 // loaded here.
                 this.LoadSendFaxList();
 
-                async = true;
-                asyncSmall = true;
+                blnSendBox = true;
+                blnPage = true;
                 // Both flags are true for tab switches. Search handlers pass false as the first
                 // flag.
-                this.AsyncGetThumnailImage(async, asyncSmall);
+                this.AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception exp)
             {
@@ -192,8 +192,8 @@ namespace CloudFax.Quamevel.Welladex
         // 팩스함 리스트(대기) 클릭
         private void lbl_Wait_Click(object sender, EventArgs e)
         {
-            bool async = false;
-            bool asyncSmall = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool blnClear = false;
             try
             {
@@ -256,9 +256,9 @@ namespace CloudFax.Quamevel.Welladex
 
                 this.LoadSendFaxList();
 
-                async = true;
-                asyncSmall = true;
-                this.AsyncGetThumnailImage(async, asyncSmall);
+                blnSendBox = true;
+                blnPage = true;
+                this.AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception exp)
             {
@@ -316,8 +316,8 @@ namespace CloudFax.Quamevel.Welladex
         // 전송중 리스트(발송중) 클릭
         private void lbl_Sending_Click(object sender, EventArgs e)
         {
-            bool async = false;
-            bool asyncSmall = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool blnClear = false;
             try
             {
@@ -382,9 +382,9 @@ namespace CloudFax.Quamevel.Welladex
 
                 this.LoadSendFaxList();
 
-                async = true;
-                asyncSmall = true;
-                this.AsyncGetThumnailImage(async, asyncSmall);
+                blnSendBox = true;
+                blnPage = true;
+                this.AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception exp)
             {
@@ -441,8 +441,8 @@ namespace CloudFax.Quamevel.Welladex
         // 대량전송(BulkSend) 클릭
         private void lbl_BulkSend_Click(object sender, EventArgs e)
         {
-            bool async = false;
-            bool asyncSmall = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool blnClear = false;
             try
             {
@@ -505,9 +505,9 @@ namespace CloudFax.Quamevel.Welladex
 
                 this.LoadSendFaxList();
 
-                async = true;
-                asyncSmall = true;
-                this.AsyncGetThumnailImage(async, asyncSmall);
+                blnSendBox = true;
+                blnPage = true;
+                this.AsyncGetThumnailImage(blnSendBox, blnPage);
             }
             catch (Exception exp)
             {
@@ -565,8 +565,8 @@ namespace CloudFax.Quamevel.Welladex
         // 엔터키 이벤트
         private void txt_box_Search_KeyEnter(object sender, KeyEventArgs e)
         {
-            bool async = false;
-            bool asyncSmall = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool blnClear = false;
             try
             {
@@ -595,11 +595,10 @@ namespace CloudFax.Quamevel.Welladex
                         PageClear(blnClear);
                         FaxSearch();
 
-                        async = false;
-                        // Search passes false as the first thumbnail flag, while the tab clicks
-                        // pass true.
-                        asyncSmall = true;
-                        this.AsyncGetThumnailImage(async, asyncSmall);
+                        blnSendBox = false;
+                        // Search passes blnSendBox false, while the tab clicks pass true.
+                        blnPage = true;
+                        this.AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                 }
             }
@@ -615,8 +614,8 @@ namespace CloudFax.Quamevel.Welladex
         #region [상세검색]
         private void txt_box_Subject_KeyDown(object sender, KeyEventArgs e)
         {
-            bool async = false;
-            bool asyncSmall = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool blnClear = false;
             try
             {
@@ -643,9 +642,9 @@ namespace CloudFax.Quamevel.Welladex
                         // has to read their values first.
                         FaxSearchDetail();
 
-                        async = false;
-                        asyncSmall = true;
-                        this.AsyncGetThumnailImage(async, asyncSmall);
+                        blnSendBox = false;
+                        blnPage = true;
+                        this.AsyncGetThumnailImage(blnSendBox, blnPage);
 
                         // 상세검색바 초기화
                         this.txt_box_ComName.Text = "";
@@ -680,8 +679,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         private void txt_box_UserName_KeyDown(object sender, KeyEventArgs e)
         {
-            bool async = false;
-            bool asyncSmall = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool blnClear = false;
             try
             {
@@ -704,9 +703,9 @@ namespace CloudFax.Quamevel.Welladex
                         FaxBoxInit();
                         FaxSearchDetail();
 
-                        async = false;
-                        asyncSmall = true;
-                        this.AsyncGetThumnailImage(async, asyncSmall);
+                        blnSendBox = false;
+                        blnPage = true;
+                        this.AsyncGetThumnailImage(blnSendBox, blnPage);
 
                         // 상세검색바 초기화
                         this.txt_box_ComName.Text = "";
@@ -737,8 +736,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         private void txt_box_ComName_KeyDown(object sender, KeyEventArgs e)
         {
-            bool async = false;
-            bool asyncSmall = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool blnClear = false;
             try
             {
@@ -761,9 +760,9 @@ namespace CloudFax.Quamevel.Welladex
                         FaxBoxInit();
                         FaxSearchDetail();
 
-                        async = false;
-                        asyncSmall = true;
-                        this.AsyncGetThumnailImage(async, asyncSmall);
+                        blnSendBox = false;
+                        blnPage = true;
+                        this.AsyncGetThumnailImage(blnSendBox, blnPage);
 
                         // 상세검색바 초기화
                         this.txt_box_ComName.Text = "";
@@ -794,8 +793,8 @@ namespace CloudFax.Quamevel.Welladex
         /// </summary>
         private void txt_box_FaxNo_KeyDown(object sender, KeyEventArgs e)
         {
-            bool async = false;
-            bool asyncSmall = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool blnClear = false;
             try
             {
@@ -818,9 +817,9 @@ namespace CloudFax.Quamevel.Welladex
                         FaxBoxInit();
                         FaxSearchDetail();
 
-                        async = false;
-                        asyncSmall = true;
-                        this.AsyncGetThumnailImage(async, asyncSmall);
+                        blnSendBox = false;
+                        blnPage = true;
+                        this.AsyncGetThumnailImage(blnSendBox, blnPage);
 
                         // 상세검색바 초기화
                         this.txt_box_ComName.Text = "";

@@ -302,8 +302,8 @@ namespace CloudFax.Quamevel.Welladex
 
             try
             {
-                bool blnIsThumbNail = false;
-                bool blnPageInit = false;
+                bool blnSendBox = false;
+                bool blnPage = false;
 
                 // The combo boxes, panels and API auth info are set up before any list is loaded,
                 // because the loaders read these controls and fields.
@@ -341,10 +341,10 @@ namespace CloudFax.Quamevel.Welladex
 
                 LoadUserFaxBoxList();
                 LoadReceiveFaxList();
-                blnPageInit = true;
-                // Called with blnIsThumbNail false and blnPageInit true, matching the receive box
+                blnPage = true;
+                // Called with blnSendBox false and blnPage true, matching the receive box
                 // that btnFaxBoxInit selects as the default.
-                AsyncGetThumnailImage(blnIsThumbNail, blnPageInit);
+                AsyncGetThumnailImage(blnSendBox, blnPage);
                 // blnInit becomes true only after every step above has finished without throwing.
                 // An exception skips this line and is only logged.
                 blnInit = true;
@@ -714,8 +714,8 @@ namespace CloudFax.Quamevel.Welladex
         /// <param name="sender"></param>
         public void ShowSendBox(Control sender)
         {
-            bool blnIsThumbNail = false;
-            bool blnIsPdf = false;
+            bool blnSendBox = false;
+            bool blnPage = false;
             bool blnPageInit = false;
 
             try
@@ -779,13 +779,11 @@ namespace CloudFax.Quamevel.Welladex
 
                 LoadSendFaxList();
 
-                blnIsThumbNail = true;
-                blnIsPdf = true;
+                blnSendBox = true;
+                blnPage = true;
 
-                // The second argument here is blnIsPdf, while LoadFaxList and Load pass a paging
-                // flag in the same position. Here it is true, together with the thumbnail flag for
-                // the send box.
-                AsyncGetThumnailImage(blnIsThumbNail, blnIsPdf);
+                // Both flags are true here: the send box, with its page labels rebuilt.
+                AsyncGetThumnailImage(blnSendBox, blnPage);
 
             }
             catch (Exception ex)
@@ -1034,51 +1032,51 @@ namespace CloudFax.Quamevel.Welladex
         /// <param name="blnPage"></param>
         public void LoadFaxList(bool blnPage)
         {
-            bool blnIsThumbNail = false;
+            bool blnSendBox = false;
 
             try
             {
-                // _strBoxKey selects which loader runs. Only the send box asks for thumbnails. A
+                // _strBoxKey selects which loader runs. Only the send box passes blnSendBox true. A
                 // search key whose _strSearchType is neither "0" nor "1" loads nothing.
                 if (this._strBoxKey.Equals(FaxConfig.strReceiveFaxBoxKey))
                 {
                     LoadReceiveFaxList();
-                    blnIsThumbNail = false;
-                    AsyncGetThumnailImage(blnIsThumbNail, blnPage);
+                    blnSendBox = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (this._strBoxKey.Equals(FaxConfig.strShareFaxBoxKey))
                 {
                     LoadShareFaxList();
-                    blnIsThumbNail = false;
-                    AsyncGetThumnailImage(blnIsThumbNail, blnPage);
+                    blnSendBox = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (this._strBoxKey.Equals(FaxConfig.strSendFaxBoxKey))
                 {
                     LoadSendFaxList();
-                    blnIsThumbNail = true;
-                    AsyncGetThumnailImage(blnIsThumbNail, blnPage);
+                    blnSendBox = true;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
                 else if (this._strBoxKey.Equals(FaxConfig.strSearchFaxBoxKey))
                 {
                     if (this._strSearchType.Equals("0"))
                     {
                         FaxSearch();
-                        blnIsThumbNail = false;
-                        AsyncGetThumnailImage(blnIsThumbNail, blnPage);
+                        blnSendBox = false;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                     else if (this._strSearchType.Equals("1"))
                     {
                         FaxSearchDetail();
-                        blnIsThumbNail = false;
-                        AsyncGetThumnailImage(blnIsThumbNail, blnPage);
+                        blnSendBox = false;
+                        AsyncGetThumnailImage(blnSendBox, blnPage);
                     }
                 }
                 else
                 {
                     // Any key that is not one of the fixed box keys is treated as a user fax box.
                     LoadUserFaxBoxFaxList();
-                    blnIsThumbNail = false;
-                    AsyncGetThumnailImage(blnIsThumbNail, blnPage);
+                    blnSendBox = false;
+                    AsyncGetThumnailImage(blnSendBox, blnPage);
                 }
             }
             catch (Exception e)
