@@ -335,11 +335,11 @@ namespace CloudFax.Quamevel.Welladex
                     {
                         // Arguments are quoted and joined with single spaces, so each argument
                         // arrives whole in the new process.
-                        param += QuoteArg(args[i].ToString());
+                        param += QuoteArg(args[i]);
                     }
                     else
                     {
-                        param = param + " " + QuoteArg(args[i].ToString());
+                        param = param + " " + QuoteArg(args[i]);
                     }
                 }
                 Process p = new Process();
