@@ -215,7 +215,7 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     // The setting value is appended straight after the drive, so it must start
                     // with a path separator.
-                    objIO.CreateFolder(ClsUtil.GetSystemDrive() + ClsUtil.ReadAppSetting("TMEPDIR"));
+                    objIO.CreateFolder(ClsUtil.GetSystemDrive() + ClsUtil.ReadAppSetting("TEMPDIR"));
                     // E 설치드라이브에 webfaxclient 폴더안에 temp폴더를 생성함
                     // 프로그램 실행폴더에 Log 폴더를 생성한다.
                     objIO.CreateFolder(Application.StartupPath + @"\Log");
