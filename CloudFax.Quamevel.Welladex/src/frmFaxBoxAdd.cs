@@ -406,7 +406,8 @@ namespace CloudFax.Quamevel.Welladex
                 cb_Month.Items.Clear();
                 int nMonth = 1;
                 // Only months up to the current month are offered, and the last one, the current
-                // month, is selected. The list is not rebuilt when the selected year changes.
+                // month, is selected. Choosing another year rebuilds the list with all twelve
+                // months (cb_Year_SelectedIndexChanged).
                 while (nMonth <= DateTime.Now.Month)
                 {
 
