@@ -203,6 +203,7 @@ namespace CloudFax.Quamevel.Welladex
                 {
                     SetFileGridCallback d = new SetFileGridCallback(SetFileGrid);
                     this.Invoke(d, new object[] { strFileName, strFilePages, rowIndex });
+                    return;
                 }
                 else
                 {
@@ -256,7 +257,6 @@ namespace CloudFax.Quamevel.Welladex
                     }
                 }
 
-                // The selection and OrderInit also run on the calling thread after Invoke returns.
                 gd_File.Select(rowIndex, 1, rowIndex, 5);
 
                 OrderInit();
