@@ -184,7 +184,7 @@ namespace CloudFax.Quamevel.Welladex
                 case UnitType.TeXPoint:
                     return value / 72.27;
                 case UnitType.Millimeter:
-                    return value * 0.4 / 25.4;
+                    return value / 25.4;
                 case UnitType.PostScriptPica:
                     return value * 12 / 72.0;
                 case UnitType.TwipPica:
@@ -196,7 +196,7 @@ namespace CloudFax.Quamevel.Welladex
                 case UnitType.DotTwip:
                     return value / 25400.0;
                 case UnitType.Centimeter:
-                    return value / 25.4;
+                    return value / 2.54;
                 case UnitType.DecaPoint:
                     return value / 2.54;
                 case UnitType.PointOfPica:
