@@ -927,9 +927,9 @@ namespace CloudFax.Quamevel.Welladex
                                     this._BookMarkList.Add(info);
                                 }
                             }
-                            // Also writes the contacts half to the grid. LoadBookMarkList writes
-                            // the combined list again once both halves are in.
-                            this._intBookMarkStart = this.BookMarkListInsert();
+                            // This runs on a worker task while LoadBookMarkList waits on the UI
+                            // thread, so the grid is written there once that wait is over.
+                            this.BeginInvoke(new Action(() => this._intBookMarkStart = this.BookMarkListInsert()));
                         }
                     }
                     else if (statusCode.Equals("401"))
