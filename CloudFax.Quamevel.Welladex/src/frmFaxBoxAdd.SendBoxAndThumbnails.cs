@@ -283,12 +283,16 @@ namespace CloudFax.Quamevel.Welladex {
 
                 // The response is read as a JSON array of quoted base64 strings by trimming the
                 // brackets and splitting on commas. Entry N belongs to the Nth item of _FaxList
-                // because GetTiffFileName built the request in that same order. Any change to
-                // _FaxList between the request and this loop shifts every thumbnail.
+                // because GetTiffFileName built the request in that same order.
                 strResultIMGDatas = strResultData.Trim('[').Trim(']').Split(',');
 
                 // This method runs on a worker thread, so the cards' controls are set on the UI thread.
                 this.Invoke(new Action(delegate() {
+                    // A list reloaded since the request keeps its cards for its own thumbnail load.
+                    if (!GetTiffFileName().Equals(strTiffFileName)) {
+                        return;
+                    }
+
                     for (int intIdx = 0; intIdx < strResultIMGDatas.Length; intIdx++) {
                         if (_FaxList.Count > 0) {
                             if (((faxitem)_FaxList[intIdx]).Read.Equals("0")) {
@@ -491,6 +495,9 @@ namespace CloudFax.Quamevel.Welladex {
                                     // The caller reads the paths of the renamed files from here
                                     // after the dialog closes with OK.
                                     _SavedFaxList.Add(strRenameFileName);
+                                } else {
+                                    // LoadFaxFileAdd has logged why NOADD.TIF was not written.
+                                    throw new IOException(strFileLocation);
                                 }
                             }
                         }
@@ -502,6 +509,9 @@ namespace CloudFax.Quamevel.Welladex {
                 using (var CFError = new ClsError()) {
                     CFError.ErrorLogFileSave(e);
                 }
+
+                // btn_FaxAdd_Click sets OK only when this returns normally.
+                throw;
             }
         }
 

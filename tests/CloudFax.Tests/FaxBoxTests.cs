@@ -313,6 +313,22 @@ namespace CloudFax.Tests
             Assert.Equal(new[] { "거래명세서.TIF", "견적서 송부.TIF" }, Names().OrderBy(n => n));
             Assert.True(File.Exists(Path.Combine(Temp, "견적서 송부.TIF")));
 
+            // A fax that can't be written to NOADD.TIF (a folder stands there) closes the window without OK.
+            Directory.CreateDirectory(Path.Combine(Temp, "NOADD.TIF"));
+            var result = DialogResult.None;
+            try
+            {
+                App.Answering(() => App.Click(main, "btn_FaxBox_Click"), f =>
+                {
+                    Idle((frmFaxBoxAdd)f);
+                    Cards((frmFaxBoxAdd)f).First(c => c.FaxKey == "R0002").chk_Check.Checked = true;
+                    App.Click(f, "btn_FaxAdd_Click");
+                    result = f.DialogResult;
+                });
+            }
+            finally { Directory.Delete(Path.Combine(Temp, "NOADD.TIF")); }
+            Assert.NotEqual(DialogResult.OK, result);
+
             var monitor = App.Get<object>(main, "_tifMoniter");
             foreach (var button in new[] { "btn_Cancel_Click", "btn_Close_Click" })
             {
